@@ -260,7 +260,7 @@ namespace SOLROTIA.Common.Solex
                 // and shows no error.
                 if (cbDetails != null) { cbDetails.RaiseClick(); }
             }
-            catch (System.Exception ex)
+            catch (global::System.Exception ex)
             {
                 // Every failure, from the lookup or from the item's own click handler, is reported
                 // to the user and swallowed so no exception escapes back into the host
@@ -284,7 +284,7 @@ namespace SOLROTIA.Common.Solex
                 // the host reads for this item.
                 if (cbDetails != null) return cbDetails.RaiseValidate();
             }
-            catch (System.Exception ex)
+            catch (global::System.Exception ex)
             {
                 // An error dialog here can appear repeatedly, since the host may ask for item
                 // state whenever the menu is drawn.

@@ -1,6 +1,6 @@
 namespace SOLROTIA.Common.Solex
 {
-    using System.ComponentModel;
+    using global::System.ComponentModel;
 
     using SolidWorks.Interop.sldworks;
     using SolidWorks.Interop.swconst;
@@ -9,7 +9,7 @@ namespace SOLROTIA.Common.Solex
 
 #region Addin Macros
 
-    using System.Windows.Forms;
+    using global::System.Windows.Forms;
 
 #endregion
 

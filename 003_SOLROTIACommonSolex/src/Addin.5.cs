@@ -1,7 +1,7 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
 namespace SOLROTIA.Common.Solex {
-    using System;
-    using System.ComponentModel;
-    using System.Runtime.InteropServices;
 
 	public partial class Addin : SolidWorks.Interop.swpublished.SwAddin, SolidWorks.Interop.swpublished.ISwAddin {
         #region Addin Settings
@@ -29,7 +29,7 @@ namespace SOLROTIA.Common.Solex {
                     // This looks up a public parameterless instance constructor. If the registered
                     // type has none, constructInfo is null and the Invoke below throws, so the
                     // type must expose one for COM registration to run.
-                    var constructInfo = t.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.FlattenHierarchy, null, new Type[] { }, null);
+                    var constructInfo = t.GetConstructor(global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.FlattenHierarchy, null, new Type[] { }, null);
                     var objAsAddin = constructInfo.Invoke(new object[] { });
                     var onComRegMethod = t.GetMethod("OnComRegister");
                     // The hook is invoked with exactly three arguments in this order: type, title,
@@ -101,7 +101,7 @@ namespace SOLROTIA.Common.Solex {
         public static void UnregisterFunction(Type t) {
             if (t != null && t.FullName != typeof(Addin).FullName && IsAutoregister(t)) {
                 if (t.GetMethod("OnComUnregister") != null) {
-                    var constructInfo = t.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.FlattenHierarchy, null, new Type[] { }, null);
+                    var constructInfo = t.GetConstructor(global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.FlattenHierarchy, null, new Type[] { }, null);
                     var objAsAddin = constructInfo.Invoke(new object[] { });
                     var onComRegMethod = t.GetMethod("OnComUnregister");
                     // The hook must take exactly one argument, the type. Anything it assigns back

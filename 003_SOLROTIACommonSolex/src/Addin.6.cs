@@ -1,11 +1,9 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Security.AccessControl;
-using SolrotiaAutoSave;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using SolidWorks.Interop.swpublished;
-using wnvxls;
 
 namespace SOLROTIA.Common.Solex
 {

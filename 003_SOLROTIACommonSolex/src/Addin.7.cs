@@ -17,7 +17,7 @@ namespace SOLROTIA.Common.Solex
         /// Each numbered stub exists because the host calls add-in callbacks by method name, so one
         /// fixed public method is needed per dialog item slot; this one forwards slot 97.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0097()
         {
             return ToolbarDialogItemValidate(97);
@@ -27,7 +27,7 @@ namespace SOLROTIA.Common.Solex
         /// Forwards slot 98 to the shared validator; the name and the number passed must stay in
         /// step.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0098()
         {
             return ToolbarDialogItemValidate(98);
@@ -36,7 +36,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 99 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0099()
         {
             return ToolbarDialogItemValidate(99);
@@ -45,7 +45,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 100; the four-digit suffix keeps names the same width, e.g. 0100.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0100()
         {
             return ToolbarDialogItemValidate(100);
@@ -54,7 +54,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 101 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0101()
         {
             return ToolbarDialogItemValidate(101);
@@ -63,7 +63,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 102 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0102()
         {
             return ToolbarDialogItemValidate(102);
@@ -72,7 +72,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 103 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0103()
         {
             return ToolbarDialogItemValidate(103);
@@ -81,7 +81,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 104 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0104()
         {
             return ToolbarDialogItemValidate(104);
@@ -90,7 +90,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 105 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0105()
         {
             return ToolbarDialogItemValidate(105);
@@ -99,7 +99,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 106 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0106()
         {
             return ToolbarDialogItemValidate(106);
@@ -108,7 +108,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 107 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0107()
         {
             return ToolbarDialogItemValidate(107);
@@ -117,7 +117,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 108 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0108()
         {
             return ToolbarDialogItemValidate(108);
@@ -126,7 +126,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 109 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0109()
         {
             return ToolbarDialogItemValidate(109);
@@ -135,7 +135,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 110 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0110()
         {
             return ToolbarDialogItemValidate(110);
@@ -144,7 +144,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 111 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0111()
         {
             return ToolbarDialogItemValidate(111);
@@ -153,7 +153,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 112 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0112()
         {
             return ToolbarDialogItemValidate(112);
@@ -162,7 +162,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 113 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0113()
         {
             return ToolbarDialogItemValidate(113);
@@ -171,7 +171,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 114 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0114()
         {
             return ToolbarDialogItemValidate(114);
@@ -180,7 +180,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 115 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0115()
         {
             return ToolbarDialogItemValidate(115);
@@ -189,7 +189,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 116 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0116()
         {
             return ToolbarDialogItemValidate(116);
@@ -198,7 +198,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 117 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0117()
         {
             return ToolbarDialogItemValidate(117);
@@ -207,7 +207,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 118 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0118()
         {
             return ToolbarDialogItemValidate(118);
@@ -216,7 +216,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 119 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0119()
         {
             return ToolbarDialogItemValidate(119);
@@ -225,7 +225,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 120 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0120()
         {
             return ToolbarDialogItemValidate(120);
@@ -234,7 +234,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 121 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0121()
         {
             return ToolbarDialogItemValidate(121);
@@ -243,7 +243,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 122 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0122()
         {
             return ToolbarDialogItemValidate(122);
@@ -252,7 +252,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 123 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0123()
         {
             return ToolbarDialogItemValidate(123);
@@ -261,7 +261,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 124 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0124()
         {
             return ToolbarDialogItemValidate(124);
@@ -270,7 +270,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 125 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0125()
         {
             return ToolbarDialogItemValidate(125);
@@ -279,7 +279,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 126 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0126()
         {
             return ToolbarDialogItemValidate(126);
@@ -288,7 +288,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 127 to the shared validator.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0127()
         {
             return ToolbarDialogItemValidate(127);
@@ -297,7 +297,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Forwards slot 128, the last validator slot that exists; more items need more stubs.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public int ___SolexToolbarDialogItemValidate0128()
         {
             return ToolbarDialogItemValidate(128);
@@ -331,7 +331,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemEmpty()
         {
         }
@@ -339,7 +339,7 @@ namespace SOLROTIA.Common.Solex
         /// <summary>
         /// Slot 1 is the first Id handed out, because Ids start at map count plus one.
         /// </summary>
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0001(string fileName)
         {
             // The number passed must equal the suffix in this method's name, since the item
@@ -348,7 +348,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0002(string fileName)
         {
             // Forwards save-as clicks for the item with Id 2.
@@ -356,7 +356,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0003(string fileName)
         {
             // Forwards save-as clicks for the item with Id 3.
@@ -364,7 +364,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0004(string fileName)
         {
             // Forwards save-as clicks for the item with Id 4.
@@ -372,7 +372,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0005(string fileName)
         {
             // Forwards save-as clicks for the item with Id 5.
@@ -380,7 +380,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0006(string fileName)
         {
             // Forwards save-as clicks for the item with Id 6.
@@ -388,7 +388,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0007(string fileName)
         {
             // Forwards save-as clicks for the item with Id 7.
@@ -396,7 +396,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0008(string fileName)
         {
             // Forwards save-as clicks for the item with Id 8.
@@ -404,7 +404,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0009(string fileName)
         {
             // Forwards save-as clicks for the item with Id 9.
@@ -412,7 +412,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0010(string fileName)
         {
             // Forwards save-as clicks for the item with Id 10.
@@ -420,7 +420,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0011(string fileName)
         {
             // Forwards save-as clicks for the item with Id 11.
@@ -428,7 +428,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0012(string fileName)
         {
             // Forwards save-as clicks for the item with Id 12.
@@ -436,7 +436,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0013(string fileName)
         {
             // Forwards save-as clicks for the item with Id 13.
@@ -444,7 +444,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0014(string fileName)
         {
             // Forwards save-as clicks for the item with Id 14.
@@ -452,7 +452,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0015(string fileName)
         {
             // Forwards save-as clicks for the item with Id 15.
@@ -460,7 +460,7 @@ namespace SOLROTIA.Common.Solex
         }
 
 
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public void ___SolexFileSaveMenuDialogItemClick0016(string fileName)
         {
             // Slot 16 is the highest click stub, so at most 16 save-as items can get a working

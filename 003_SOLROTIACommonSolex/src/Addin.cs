@@ -160,7 +160,7 @@ namespace SOLROTIA.Common.Solex
       {
         Sx.Dialogs.Title = "Solex based Application Dialog";
       }
-      Culture cultureAttribute = Attribute.GetCustomAttribute(Solex.CallerType, typeof(Culture)) as Culture;
+      Culture cultureAttribute = global::System.Attribute.GetCustomAttribute(Solex.CallerType, typeof(Culture)) as Culture;
       // AutoDetect takes precedence over both the attribute's culture and the code from
       // OnCultureRequest. Without AutoDetect, the attribute culture is used only when no valid
       // code was returned by OnCultureRequest.

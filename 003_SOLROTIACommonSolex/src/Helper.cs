@@ -12,9 +12,6 @@ using SolidWorks.Interop.swconst;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swpublished;
 using SolidWorks.Interop.swdocumentmgr;
-using Solex;
-using Solex.Solex_WF;
-using Solex.Properties;
 
     
     namespace SOLROTIA.Common.Solex

@@ -17,11 +17,11 @@ namespace SOLROTIA.Common.Solex
     /// <summary>
     /// Maps each event type to the list of actions to run when that event fires.
     /// </summary>
-    public class SxEventMgrActions : System.Collections.Generic.Dictionary<SxEventMgrTypeEnum, System.Collections.Generic.List<Action<Object>>> { }
+    public class SxEventMgrActions : global::System.Collections.Generic.Dictionary<SxEventMgrTypeEnum, global::System.Collections.Generic.List<Action<Object>>> { }
     /// <summary>
     /// Maps each document event type to its queued per-document actions.
     /// </summary>
-    public class SxEventMgrDocActions : System.Collections.Generic.Dictionary<SxEventMgrDocTypeEnum, System.Collections.Generic.List<SxEventMgrDocAction>> { }
+    public class SxEventMgrDocActions : global::System.Collections.Generic.Dictionary<SxEventMgrDocTypeEnum, global::System.Collections.Generic.List<SxEventMgrDocAction>> { }
 
     /// <summary>
     /// A set of actions bound to one document, identified by its title, and to one action type.
@@ -30,12 +30,12 @@ namespace SOLROTIA.Common.Solex
     {
         public SxEventMgrDocActionTypeEnum Type { get; private set; }
         public String DocTitle { get; private set; }
-        public System.Collections.Generic.List<Action<Object>> Actions { get; private set; }
+        public global::System.Collections.Generic.List<Action<Object>> Actions { get; private set; }
 
         public SxEventMgrDocAction(SxEventMgrDocActionTypeEnum type, String docTitle)
         {
             DocTitle = docTitle;
-            Actions = new System.Collections.Generic.List<Action<Object>>();
+            Actions = new global::System.Collections.Generic.List<Action<Object>>();
             Type = type;
         }
 
@@ -47,7 +47,7 @@ namespace SOLROTIA.Common.Solex
         IMenuPopupItemProducible
     {
         private readonly ControlFactory<PropertyManagerPage2> _controlFactory;
-        private readonly System.Collections.Generic.Dictionary<int, Object> _controls;
+        private readonly global::System.Collections.Generic.Dictionary<int, Object> _controls;
         protected readonly PropertyManagerPage2 _propMgrPg;
         protected readonly SolidWorks.Interop.sldworks.SldWorks _swApp;
 
@@ -70,7 +70,7 @@ namespace SOLROTIA.Common.Solex
         {
             Created = false;
             _swApp = Sx.SolidWorks;
-            _controls = new System.Collections.Generic.Dictionary<int, Object>();
+            _controls = new global::System.Collections.Generic.Dictionary<int, Object>();
             _IDcounter = 0;
 
             int errors = 0;
@@ -92,7 +92,7 @@ namespace SOLROTIA.Common.Solex
             // non-Okay status aborts construction and Created stays false.
             if (status != swPropertyManagerPageStatus_e.swPropertyManagerPage_Okay)
             {
-                throw new System.ApplicationException(status.ToString());
+                throw new global::System.ApplicationException(status.ToString());
             }
 
             Created = true;

@@ -3,7 +3,6 @@ namespace SOLROTIA.Common.Solex
     using SOLROTIA.Common.Solex.System;
     using SOLROTIA.Common.Solex.System.Imaging;
     using SOLROTIA.Common.Solex.System.Imaging.ImageQuantization;
-    using SOLROTIA.Common.Solex.System.Utils;
     using Enums = SolidWorks.Interop.swconst;
     using Interop = SolidWorks.Interop.sldworks;
     using global::System;

@@ -1,4 +1,3 @@
-using SOLROTIA.Common.Solex.Extensions;
 using SOLROTIA.Common.Solex.PropertyManager.Controls.Events;
 using SOLROTIA.Common.Solex.PropertyManager.Interfaces;
 using System.Runtime.InteropServices;

@@ -1,6 +1,4 @@
-using SOLROTIA.Common.Solex.Extensions;
 using SOLROTIA.Common.Solex.PropertyManager.Controls.Events;
-using SOLROTIA.Common.Solex.Ranges;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using System.Runtime.InteropServices;
