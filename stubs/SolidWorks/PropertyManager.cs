@@ -69,16 +69,16 @@ namespace SolidWorks.Interop.sldworks
     public partial class SldWorks
     {
         /// <summary>The page now shown in the panel, or null.</summary>
-        public PropertyManagerPage2 ActivePropertyManagerPage { get; internal set; }
+        public PropertyManagerPage ActivePropertyManagerPage { get; internal set; }
 
         public object CreatePropertyManagerPage(string Title, int Options, object Handler, ref int Errors)
         {
             Errors = (int)swPropertyManagerPageStatus_e.swPropertyManagerPage_Okay;
-            return new PropertyManagerPage2 { Host = this, Title = Title, Options = Options, Handler = (IPropertyManagerPage2Handler7)Handler };
+            return new PropertyManagerPage { Host = this, Title = Title, Options = Options, Handler = (IPropertyManagerPage2Handler7)Handler };
         }
     }
 
-    public partial class PropertyManagerPage2
+    public partial class PropertyManagerPage : PropertyManagerPage2
     {
         private readonly Dictionary<int, PropertyManagerPageControl> _all = new Dictionary<int, PropertyManagerPageControl>();
         public SldWorks Host { get; internal set; }
@@ -99,7 +99,7 @@ namespace SolidWorks.Interop.sldworks
 
         public PropertyManagerPageTab AddTab(int Id, string Caption, string BitmapPath, int Options)
         {
-            return (PropertyManagerPageTab)Add(Items, new PropertyManagerPageTab(), Id, 0, Caption, 0, Options, null);
+            return (PropertyManagerPageTab)Add(Items, new PropertyManagerPageTabImpl(), Id, 0, Caption, 0, Options, null);
         }
 
         public object AddGroupBox(int Id, string Caption, int Options) { return AddGroupBox(Items, Id, Caption, Options); }
@@ -210,7 +210,7 @@ namespace SolidWorks.Interop.sldworks
 
         internal object AddGroupBox(List<PropertyManagerPageControl> into, int id, string caption, int options)
         {
-            var g = new PropertyManagerPageGroup { Expanded = (options & (int)swAddGroupBoxOptions_e.swGroupBoxOptions_Expanded) != 0 };
+            var g = new PropertyManagerPageGroupImpl { Expanded = (options & (int)swAddGroupBoxOptions_e.swGroupBoxOptions_Expanded) != 0 };
             return Add(into, g, id, 0, caption, 0, options, null);
         }
 
@@ -247,10 +247,33 @@ namespace SolidWorks.Interop.sldworks
         }
     }
 
+    // The page, its tabs and its groups are interfaces, as 003 casts its generic parent to them.
+    public partial interface PropertyManagerPage2
+    {
+        PropertyManagerPageTab AddTab(int Id, string Caption, string BitmapPath, int Options);
+        object AddGroupBox(int Id, string Caption, int Options);
+        object AddControl(int Id, short ControlType, string Caption, short LeftAlign, int Options, string Tip);
+        void AddMenuPopupItem(int Id, string Text, int DocumentType, string Hint);
+        bool SetMessage3(string Message, int Visibility, int Expanded, string Caption);
+        void Show2(int Options);
+        void Close(bool Okay);
+    }
+    public partial interface PropertyManagerPageTab
+    {
+        object AddGroupBox(int Id, string Caption, int Options);
+        object AddControl(int Id, short ControlType, string Caption, short LeftAlign, int Options, string Tip);
+    }
+    public partial interface PropertyManagerPageGroup
+    {
+        bool Expanded { get; set; }
+        bool Checked { get; set; }
+        object AddControl(int Id, short ControlType, string Caption, short LeftAlign, int Options, string Tip);
+    }
+
     /// <summary>What the page records of every tab, group and control.</summary>
     public partial class PropertyManagerPageControl
     {
-        public PropertyManagerPage2 Page { get; internal set; }
+        public PropertyManagerPage Page { get; internal set; }
         public int Id { get; internal set; }
         public short ControlType { get; internal set; }
         public string Caption { get; internal set; }
@@ -259,7 +282,7 @@ namespace SolidWorks.Interop.sldworks
         public int Options { get; internal set; }
     }
 
-    public partial class PropertyManagerPageTab : PropertyManagerPageControl
+    public partial class PropertyManagerPageTabImpl : PropertyManagerPageControl, PropertyManagerPageTab
     {
         public readonly List<PropertyManagerPageControl> Items = new List<PropertyManagerPageControl>();
         public object AddGroupBox(int Id, string Caption, int Options) { return Page.AddGroupBox(Items, Id, Caption, Options); }
@@ -269,7 +292,7 @@ namespace SolidWorks.Interop.sldworks
         }
     }
 
-    public partial class PropertyManagerPageGroup : PropertyManagerPageControl
+    public partial class PropertyManagerPageGroupImpl : PropertyManagerPageControl, PropertyManagerPageGroup
     {
         public readonly List<PropertyManagerPageControl> Items = new List<PropertyManagerPageControl>();
         public bool Expanded { get; set; }
