@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using SOLROTIA.Common.Solex;
-using SOLROTIA.Common.Solex.Sx;
+using static SOLROTIA.Common.Solex.Sx;
 using SOLROTIA.Products.Toleranzassistent.Properties;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
