@@ -155,6 +155,7 @@ namespace SOLROTIA.Common.Solex.Log
             Warn = 2, 
             Info = 4,
             Debug = 8,
+            All = 15,
         }
 
         /// <summary>
