@@ -311,8 +311,11 @@ namespace SolidWorks.Interop.sldworks
 		public readonly Dictionary<string, byte[]> Streams = new Dictionary<string, byte[]>();
 	}
 
-	public partial class FeatureManager
+	public partial interface IFeatureManager { bool EnableFeatureTreeWindow { get; set; } bool EnableFeatureTree { get; set; } }
+	public partial class FeatureManager : IFeatureManager
 	{
+		public bool EnableFeatureTreeWindow { get; set; } = true;
+		public bool EnableFeatureTree { get; set; } = true;
 		private readonly ModelDoc2 _document;
 		internal FeatureManager(ModelDoc2 document) { _document = document; }
 		/// <summary>Inserts an empty folder before the selected feature, or at the end.</summary>
