@@ -87,7 +87,7 @@ namespace SolidWorks.Interop.sldworks
 		object GetDimension();
 		bool IsLinked { get; }
 		bool Unlink();
-		new int GetType();
+		int GetType();
 	}
 
 	public partial class DisplayDimension : IDisplayDimension

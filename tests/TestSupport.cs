@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+// The library keeps one Sx per process, so the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	/// <summary>Closes the modal dialogs that code under test opens, and keeps their texts.</summary>
+	public sealed class ModalCloser : IDisposable
+	{
+		public readonly List<string> Texts = new List<string>();
+		private readonly Timer _timer = new Timer { Interval = 50 };
+		private readonly DialogResult _answer;
+
+		public ModalCloser(DialogResult answer = DialogResult.OK)
+		{
+			_answer = answer;
+			_timer.Tick += (s, e) =>
+			{
+				foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+				{
+					Texts.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+					form.DialogResult = _answer;
+					form.Close();
+				}
+			};
+			_timer.Start();
+		}
+
+		public void Dispose() => _timer.Dispose();
+	}
+}
