@@ -32,6 +32,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 
         // Member variables
         private License _license;
+        private readonly SxEventMgr _eventMgr = new SxEventMgr();
 
         /// <summary>
         /// Runs before the add-in connects. cancel is set before base is called, so base sees the
@@ -55,6 +56,24 @@ namespace SOLROTIA.Products.Toleranzassistent
                 form.ShowDialog(Sx.Application.Window);
 
             base.OnBeforeConnect(ref cancel);
+        }
+
+        /// <summary>
+        /// Follows the active document, so that its configuration changes reach the warning below.
+        /// </summary>
+        public override void OnAfterConnect(ref bool cancel)
+        {
+            _eventMgr.AddAction(OnActiveModelDocChanged, SxEventMgrTypeEnum.ActiveModelDocChangeNotify);
+            _eventMgr.AttachEventActions();
+            OnActiveModelDocChangeNotify();
+            base.OnAfterConnect(ref cancel);
+        }
+
+        public override void OnBeforeDisconnect(ref bool cancel)
+        {
+            _eventMgr.DetachEventActions();
+            _eventMgr.ClearAllActions();
+            base.OnBeforeDisconnect(ref cancel);
         }
 
         public override void OnLoad(ref SOLROTIA.Common.Solex.Addin thisCaller, ref bool cancel)
@@ -138,15 +157,15 @@ namespace SOLROTIA.Products.Toleranzassistent
             OnActiveModelDocChangeNotify();
         }
 
-        private static string GetExecutingAssemblyAttribute<T>(Func<T, string> value) where T : Attribute
+        private static string GetExecutingAssemblyAttribute<T>(Func<T, string> value) where T : System.Attribute
         {
-            var attribute = (T) Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(T));
+            var attribute = (T) System.Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(T));
             return value.Invoke(attribute);
         }
 
         public void AppHelp()
         {
-            var helpPath = Path.Combine(Utils.GetCurrentPath(), "Toleranzassistent Benutzerdokumentation.chm");
+            var helpPath = Path.Combine(SOLROTIA.Common.Solex.System.Utils.GetCurrentPath(), "Toleranzassistent Benutzerdokumentation.chm");
 
             // The help file is expected next to the add-in. If it is missing, nothing happens and
             // no message is shown.
@@ -185,6 +204,24 @@ namespace SOLROTIA.Products.Toleranzassistent
                 return _license;
             }
         }
+
+        private void OnActiveModelDocChanged(object args) => OnActiveModelDocChangeNotify();
+
+        /// <summary>
+        /// Joins the configuration-change notifications of the active part or assembly.
+        /// </summary>
+        private void OnActiveModelDocChangeNotify()
+        {
+            var doc = Sx.Doc.ActiveDoc;
+            if (doc == null) return;
+            var part = Sx.Doc.IsPart(doc);
+            _eventMgr.AddDocAction(OnActiveConfigChange, part ? SxEventMgrDocActionTypeEnum.PartActiveConfigChangeNotify : SxEventMgrDocActionTypeEnum.AssemblyActiveConfigChangeNotify, doc);
+            _eventMgr.AddDocAction(OnActiveConfigChangePost, part ? SxEventMgrDocActionTypeEnum.PartActiveConfigChangePostNotify : SxEventMgrDocActionTypeEnum.AssemblyActiveConfigChangePostNotify, doc);
+        }
+
+        private void OnActiveConfigChange(object args) => ActiveConfigChangeNotify();
+
+        private void OnActiveConfigChangePost(object args) => ActiveConfigChangePostNotify();
 
         /// <summary>
         /// Records the configuration being left, so ActiveConfigChangePostNotify can switch back to

@@ -503,10 +503,10 @@ namespace SOLROTIA.Products.Toleranzassistent
                                         // (π built as 4·atan(1)) gives degrees, and the
                                         // calculation factor is multiplied in and then divided out
                                         // again, so only the degree conversion remains.
-                                        dimensionTab.UAbmass = dimToleranceMin * Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
-                                                               Settings.Default.GetToleranceCalculationFactor;
-                                        dimensionTab.OAbmass = dimToleranceMax * Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
-                                                               Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.UAbmass = dimToleranceMin * (double)Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
+                                                               (double)Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.OAbmass = dimToleranceMax * (double)Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
+                                                               (double)Settings.Default.GetToleranceCalculationFactor;
                                     }
                                     else
                                     {
@@ -514,8 +514,8 @@ namespace SOLROTIA.Products.Toleranzassistent
                                         // factor converts them into the units of Nennmass and the
                                         // fit table, for example a factor of 1000 turns metres
                                         // into millimetres.
-                                        dimensionTab.UAbmass = dimToleranceMin * Settings.Default.GetToleranceCalculationFactor;
-                                        dimensionTab.OAbmass = dimToleranceMax * Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.UAbmass = dimToleranceMin * (double)Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.OAbmass = dimToleranceMax * (double)Settings.Default.GetToleranceCalculationFactor;
                                     }
 
                                     CalculateDimension(ref dimensionTab);
@@ -531,15 +531,15 @@ namespace SOLROTIA.Products.Toleranzassistent
                                 case swTolType_e.swTolLIMIT:
                                     if (displayDimension.GetType() == (int)swDimensionType_e.swAngularDimension)
                                     {
-                                        dimensionTab.UAbmass = dimToleranceMin * Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
-                                                               Settings.Default.GetToleranceCalculationFactor;
-                                        dimensionTab.OAbmass = dimToleranceMax * Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
-                                                               Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.UAbmass = dimToleranceMin * (double)Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
+                                                               (double)Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.OAbmass = dimToleranceMax * (double)Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
+                                                               (double)Settings.Default.GetToleranceCalculationFactor;
                                     }
                                     else
                                     {
-                                        dimensionTab.UAbmass = dimToleranceMin * Settings.Default.GetToleranceCalculationFactor;
-                                        dimensionTab.OAbmass = dimToleranceMax * Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.UAbmass = dimToleranceMin * (double)Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.OAbmass = dimToleranceMax * (double)Settings.Default.GetToleranceCalculationFactor;
                                     }
 
                                     // A limit tolerance fills all three ranges at once,
@@ -561,15 +561,15 @@ namespace SOLROTIA.Products.Toleranzassistent
 
                                     if (displayDimension.GetType() == (int)swDimensionType_e.swAngularDimension)
                                     {
-                                        dimensionTab.UAbmass = dblAbmass * Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
-                                                               Settings.Default.GetToleranceCalculationFactor;
-                                        dimensionTab.OAbmass = dimToleranceMax * Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
-                                                               Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.UAbmass = dblAbmass * (double)Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
+                                                               (double)Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.OAbmass = dimToleranceMax * (double)Settings.Default.GetToleranceCalculationFactor * 180 / (Math.Atan(1) * 4) /
+                                                               (double)Settings.Default.GetToleranceCalculationFactor;
                                     }
                                     else
                                     {
-                                        dimensionTab.UAbmass = dblAbmass * Settings.Default.GetToleranceCalculationFactor;
-                                        dimensionTab.OAbmass = dimToleranceMax * Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.UAbmass = dblAbmass * (double)Settings.Default.GetToleranceCalculationFactor;
+                                        dimensionTab.OAbmass = dimToleranceMax * (double)Settings.Default.GetToleranceCalculationFactor;
                                     }
 
                                     CalculateDimension(ref dimensionTab);
@@ -754,7 +754,7 @@ namespace SOLROTIA.Products.Toleranzassistent
                 {
                     // Derived configurations start from the nominal value; the factor converts
                     // back from the Nennmass units into the units expected by the API.
-                    dimension.SetUserValueIn2(activeDoc, dimensionTab.Nennmass / Settings.Default.SetToleranceCalculationFactor,
+                    dimension.SetUserValueIn2(activeDoc, dimensionTab.Nennmass / (double)Settings.Default.SetToleranceCalculationFactor,
                                               (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
                 }
 
@@ -1080,10 +1080,10 @@ namespace SOLROTIA.Products.Toleranzassistent
                 // whose index is the grade number parsed from the fit; a missing row, a
                 // non-numeric grade or an empty cell lands in the catch and leaves AbmassFound
                 // false.
-                dimtab.OAbmass = wert / Settings.Default.AllowanceCalculationFactor;
+                dimtab.OAbmass = wert / (double)Settings.Default.AllowanceCalculationFactor;
 
                 wert = Convert.ToDouble(_passTabXlsDataSet.Tables[0].Rows[count + 1].ItemArray[Convert.ToInt32(sQl)]);
-                dimtab.UAbmass = wert / Settings.Default.AllowanceCalculationFactor;
+                dimtab.UAbmass = wert / (double)Settings.Default.AllowanceCalculationFactor;
 
                 dimtab.AbmassFound = true;
             }

@@ -32,6 +32,8 @@ namespace SOLROTIA.Products.Toleranzassistent
 		private AppSettings _appConfig;
 		private App _appTolAss;
 		private StringCollection _appLog;
+		private static SxDebug Debug => Sx.Debug;
+		private static SxApplication Application => Sx.Application;
 
 		public static bool IsRunning { get; private set; }
 
@@ -196,7 +198,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 				if (File.Exists(targetFilePath) == false)
 				{
 					//Copy the default PassTab.xls from the current executing application directory to the common application data directory
-					string sourceFilePath = Path.Combine(Utils.GetCurrentPath(), "PassTab.xls");
+					string sourceFilePath = Path.Combine(SOLROTIA.Common.Solex.System.Utils.GetCurrentPath(), "PassTab.xls");
 					if (File.Exists(sourceFilePath))
 					{
 						File.Copy(sourceFilePath, targetFilePath);
@@ -362,12 +364,12 @@ namespace SOLROTIA.Products.Toleranzassistent
 			// leaves the main window hidden and both buttons disabled.
 			if (Properties.Settings.Default.HideSolidWorksOnRun)
 			{
-				Native.ShowWindow(Application.Window.Handle, (int)WindowState.SW_HIDE);
+				Native.ShowWindow(Application.Window.Handle, (int)SOLROTIA.Common.Solex.System.WindowState.SW_HIDE);
 			}
 			_appTolAss.Run();
 			if (Properties.Settings.Default.HideSolidWorksOnRun)
 			{
-				Native.ShowWindow(Application.Window.Handle, (int)WindowState.SW_SHOW);
+				Native.ShowWindow(Application.Window.Handle, (int)SOLROTIA.Common.Solex.System.WindowState.SW_SHOW);
 			}
 			buttonQuit.Enabled = true;
 			buttonRun.Enabled = true;
@@ -575,13 +577,8 @@ namespace SOLROTIA.Products.Toleranzassistent
 								i++;
 								break;
 						}
-
-						// The step to the next display dimension only runs when GetDimension
-						// returned a dimension. Any edits to this loop must keep the advance
-						// reachable for every display dimension, or the inner while never moves
-						// on.
-						swDimDisplay = swFeat.GetNextDisplayDimension(swDimDisplay) as IDisplayDimension;
 					}
+					swDimDisplay = swFeat.GetNextDisplayDimension(swDimDisplay) as IDisplayDimension;
 				}
 				swFeat = (IFeature)swFeat.GetNextFeature();
 			}
@@ -712,6 +709,48 @@ namespace SOLROTIA.Products.Toleranzassistent
 		private void ButtonNormalizeSelectedDimensionsClick(object sender, EventArgs e)
 		{
 			NormalizeSelectedDimensions();
+		}
+
+		/// <summary>
+		/// Removes the tolerances of the dimensions selected in the list in the active configuration.
+		/// </summary>
+		private void NormalizeSelectedDimensions()
+		{
+			var activeDoc = (IModelDoc2)Doc.ActiveDoc;
+			foreach (ListViewItem item in listViewDimensions.SelectedItems)
+			{
+				NormalizeDimension((IDimension)activeDoc.Parameter(item.Text));
+			}
+			activeDoc.EditRebuild3();
+		}
+
+		/// <summary>
+		/// Removes the tolerances of the dimensions in each configuration ticked in the list, then
+		/// shows the configuration that was active before.
+		/// </summary>
+		private void ButtonNormalizeConfigClick(object sender, EventArgs e)
+		{
+			var activeDoc = (IModelDoc2)Doc.ActiveDoc;
+			var activeConfigurationName = Doc.GetActiveConfigurationName();
+			foreach (var configName in checkedListBoxConfigsToNormalize.CheckedItems.Cast<string>().ToList())
+			{
+				activeDoc.ShowConfiguration2(configName);
+				foreach (var dimensionTab in GetDimensionTabs())
+				{
+					NormalizeDimension((IDimension)activeDoc.Parameter(dimensionTab.NameBemass));
+				}
+			}
+			activeDoc.ShowConfiguration2(activeConfigurationName);
+			activeDoc.EditRebuild3();
+		}
+
+		// As App.RepairDimensionTolerances does for each dimension of a run.
+		private static void NormalizeDimension(IDimension dimension)
+		{
+			var dimTol = dimension.Tolerance;
+			dimTol.SetValues2(0, 0, (int)swInConfigurationOpts_e.swThisConfiguration, null);
+			dimTol.SetFitValues("", "");
+			dimTol.Type = (int)swTolType_e.swTolNONE;
 		}
 
 		private void TextBoxLogEnabledChanged(object sender, EventArgs e)
