@@ -619,6 +619,7 @@ namespace SOLROTIA.Products.Toleranzassistent
                                         {
                                             dimensionTab.UAbmass = Convert.ToDouble(dimTol1.Replace(@".", @","));
                                             dimensionTab.OAbmass = Convert.ToDouble(dimTol2.Replace(@".", @","));
+                                            dimensionTab.AbmassFound = true;
                                         }
                                         else
                                         {
@@ -1049,13 +1050,13 @@ namespace SOLROTIA.Products.Toleranzassistent
                 toleranceType = psPass.Substring(0, index);
             }
 
-            // For "Qual" the part from the first digit onward is returned: "H7" gives "7", and
-            // with a three-character text such as "H10" one more character than the tail is taken.
+            // For "Qual" the part from the first digit onward is returned: "H7" gives "7", "H10"
+            // gives "10" and "JS7" gives "7".
             if (typ == "Qual")
             {
                 if (psPass.Length == 3)
                 {
-                    toleranceType = psPass.Substring(psPass.Length - index - 1);
+                    toleranceType = psPass.Substring(index);
                 }
                 else
                 {

@@ -217,7 +217,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			settings1.SimpleProgressOnRun = false;
 			settings1.UseDefaultToleranceIndices = false;
 			settings1.WarnOnConfigChange = true;
-			this.checkBoxRememberLastIndices.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", settings1, "RememberLastSelectedToleranceIndices", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.checkBoxRememberLastIndices.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "RememberLastSelectedToleranceIndices", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.checkBoxRememberLastIndices.Location = new System.Drawing.Point(11, 201);
 			this.checkBoxRememberLastIndices.Name = "checkBoxRememberLastIndices";
 			this.checkBoxRememberLastIndices.Size = new System.Drawing.Size(174, 17);
@@ -232,7 +232,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			this.checkBoxSetDefaultIndices.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.checkBoxSetDefaultIndices.BackColor = System.Drawing.Color.Transparent;
 			this.checkBoxSetDefaultIndices.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-			this.checkBoxSetDefaultIndices.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", settings1, "UseDefaultToleranceIndices", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.checkBoxSetDefaultIndices.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "UseDefaultToleranceIndices", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.checkBoxSetDefaultIndices.Location = new System.Drawing.Point(11, 224);
 			this.checkBoxSetDefaultIndices.Name = "checkBoxSetDefaultIndices";
 			this.checkBoxSetDefaultIndices.Size = new System.Drawing.Size(293, 17);
@@ -885,7 +885,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			// switchButtonItemCompactMode
 			// 
 			this.switchButtonItemCompactMode.ButtonWidth = 90;
-			this.switchButtonItemCompactMode.DataBindings.Add(new System.Windows.Forms.Binding("Value", settings1, "FullUserInterfaceMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.switchButtonItemCompactMode.DataBindings.Add(new System.Windows.Forms.Binding("Value", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "FullUserInterfaceMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.switchButtonItemCompactMode.Name = "switchButtonItemCompactMode";
 			this.switchButtonItemCompactMode.OffBackColor = System.Drawing.Color.DarkOrange;
 			this.switchButtonItemCompactMode.OffText = "Kompakt";
@@ -903,7 +903,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			this.checkBox1.Checked = settings1.NormalizeTolerances;
 			this.checkBox1.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.checkBox1.CheckValue = "Y";
-			this.checkBox1.DataBindings.Add(new System.Windows.Forms.Binding("Checked", settings1, "NormalizeTolerances", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.checkBox1.DataBindings.Add(new System.Windows.Forms.Binding("Checked", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "NormalizeTolerances", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.checkBox1.Location = new System.Drawing.Point(18, 117);
 			this.checkBox1.Name = "checkBox1";
 			this.checkBox1.Size = new System.Drawing.Size(160, 17);
@@ -919,7 +919,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			this.checkBoxRefreshExistingConfigs.Checked = settings1.RefreshExistingConfigs;
 			this.checkBoxRefreshExistingConfigs.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.checkBoxRefreshExistingConfigs.CheckValue = "Y";
-			this.checkBoxRefreshExistingConfigs.DataBindings.Add(new System.Windows.Forms.Binding("Checked", settings1, "RefreshExistingConfigs", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.checkBoxRefreshExistingConfigs.DataBindings.Add(new System.Windows.Forms.Binding("Checked", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "RefreshExistingConfigs", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.checkBoxRefreshExistingConfigs.Location = new System.Drawing.Point(11, 135);
 			this.checkBoxRefreshExistingConfigs.Name = "checkBoxRefreshExistingConfigs";
 			this.checkBoxRefreshExistingConfigs.Size = new System.Drawing.Size(226, 17);
@@ -935,7 +935,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			this.checkBoxWarnOnConfigChange.Checked = settings1.WarnOnConfigChange;
 			this.checkBoxWarnOnConfigChange.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.checkBoxWarnOnConfigChange.CheckValue = "Y";
-			this.checkBoxWarnOnConfigChange.DataBindings.Add(new System.Windows.Forms.Binding("Checked", settings1, "WarnOnConfigChange", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.checkBoxWarnOnConfigChange.DataBindings.Add(new System.Windows.Forms.Binding("Checked", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "WarnOnConfigChange", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.checkBoxWarnOnConfigChange.Location = new System.Drawing.Point(11, 158);
 			this.checkBoxWarnOnConfigChange.Name = "checkBoxWarnOnConfigChange";
 			this.checkBoxWarnOnConfigChange.Size = new System.Drawing.Size(285, 17);
@@ -949,7 +949,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			this.checkBoxOnRunSimpleProgress.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.checkBoxOnRunSimpleProgress.BackColor = System.Drawing.Color.Transparent;
 			this.checkBoxOnRunSimpleProgress.Checked = settings1.SimpleProgressOnRun;
-			this.checkBoxOnRunSimpleProgress.DataBindings.Add(new System.Windows.Forms.Binding("Checked", settings1, "SimpleProgressOnRun", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.checkBoxOnRunSimpleProgress.DataBindings.Add(new System.Windows.Forms.Binding("Checked", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "SimpleProgressOnRun", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.checkBoxOnRunSimpleProgress.Location = new System.Drawing.Point(376, 247);
 			this.checkBoxOnRunSimpleProgress.Name = "checkBoxOnRunSimpleProgress";
 			this.checkBoxOnRunSimpleProgress.Size = new System.Drawing.Size(157, 17);
@@ -963,7 +963,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			this.checkBoxOnRunHideSwx.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.checkBoxOnRunHideSwx.BackColor = System.Drawing.Color.Transparent;
 			this.checkBoxOnRunHideSwx.Checked = settings1.HideSolidWorksOnRun;
-			this.checkBoxOnRunHideSwx.DataBindings.Add(new System.Windows.Forms.Binding("Checked", settings1, "HideSolidWorksOnRun", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.checkBoxOnRunHideSwx.DataBindings.Add(new System.Windows.Forms.Binding("Checked", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "HideSolidWorksOnRun", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.checkBoxOnRunHideSwx.Location = new System.Drawing.Point(376, 224);
 			this.checkBoxOnRunHideSwx.Name = "checkBoxOnRunHideSwx";
 			this.checkBoxOnRunHideSwx.Size = new System.Drawing.Size(207, 17);
@@ -979,7 +979,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			this.checkBoxAfterRunCloseForm.Checked = settings1.CloseWindowAfterRun;
 			this.checkBoxAfterRunCloseForm.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.checkBoxAfterRunCloseForm.CheckValue = "Y";
-			this.checkBoxAfterRunCloseForm.DataBindings.Add(new System.Windows.Forms.Binding("Checked", settings1, "CloseWindowAfterRun", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.checkBoxAfterRunCloseForm.DataBindings.Add(new System.Windows.Forms.Binding("Checked", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "CloseWindowAfterRun", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.checkBoxAfterRunCloseForm.Location = new System.Drawing.Point(376, 201);
 			this.checkBoxAfterRunCloseForm.Name = "checkBoxAfterRunCloseForm";
 			this.checkBoxAfterRunCloseForm.Size = new System.Drawing.Size(193, 17);
@@ -989,7 +989,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			// 
 			// numericUpDown1
 			// 
-			this.numericUpDown1.DataBindings.Add(new System.Windows.Forms.Binding("Value", settings1, "SetToleranceCalculationFactor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.numericUpDown1.DataBindings.Add(new System.Windows.Forms.Binding("Value", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "SetToleranceCalculationFactor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.numericUpDown1.Location = new System.Drawing.Point(580, 102);
 			this.numericUpDown1.Maximum = new decimal(new int[] {
 			1316134912,
@@ -1004,7 +1004,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			// 
 			// numericUpDown3
 			// 
-			this.numericUpDown3.DataBindings.Add(new System.Windows.Forms.Binding("Value", settings1, "AllowanceCalculationFactor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.numericUpDown3.DataBindings.Add(new System.Windows.Forms.Binding("Value", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "AllowanceCalculationFactor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.numericUpDown3.Location = new System.Drawing.Point(580, 158);
 			this.numericUpDown3.Maximum = new decimal(new int[] {
 			1316134912,
@@ -1021,7 +1021,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			// 
 			this.textBoxPasstab.Border.Class = "TextBoxBorder";
 			this.textBoxPasstab.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			this.textBoxPasstab.DataBindings.Add(new System.Windows.Forms.Binding("Text", settings1, "PasstabFileLocation", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.textBoxPasstab.DataBindings.Add(new System.Windows.Forms.Binding("Text", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "PasstabFileLocation", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.textBoxPasstab.Location = new System.Drawing.Point(11, 55);
 			this.textBoxPasstab.Name = "textBoxPasstab";
 			this.textBoxPasstab.Size = new System.Drawing.Size(546, 22);
@@ -1030,7 +1030,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			// 
 			// numericUpDown2
 			// 
-			this.numericUpDown2.DataBindings.Add(new System.Windows.Forms.Binding("Value", settings1, "GetToleranceCalculationFactor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.numericUpDown2.DataBindings.Add(new System.Windows.Forms.Binding("Value", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "GetToleranceCalculationFactor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.numericUpDown2.Location = new System.Drawing.Point(580, 130);
 			this.numericUpDown2.Maximum = new decimal(new int[] {
 			1316134912,
@@ -1049,7 +1049,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			this.checkBoxLiveLogUpdate.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.checkBoxLiveLogUpdate.BackColor = System.Drawing.Color.Transparent;
 			this.checkBoxLiveLogUpdate.Checked = settings1.LiveLogUpdate;
-			this.checkBoxLiveLogUpdate.DataBindings.Add(new System.Windows.Forms.Binding("Checked", settings1, "LiveLogUpdate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.checkBoxLiveLogUpdate.DataBindings.Add(new System.Windows.Forms.Binding("Checked", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "LiveLogUpdate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.checkBoxLiveLogUpdate.Location = new System.Drawing.Point(34, 298);
 			this.checkBoxLiveLogUpdate.Name = "checkBoxLiveLogUpdate";
 			this.checkBoxLiveLogUpdate.Size = new System.Drawing.Size(326, 17);
@@ -1064,7 +1064,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			this.checkBoxEnableLog.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.checkBoxEnableLog.BackColor = System.Drawing.Color.Transparent;
 			this.checkBoxEnableLog.Checked = settings1.EnableLog;
-			this.checkBoxEnableLog.DataBindings.Add(new System.Windows.Forms.Binding("Checked", settings1, "EnableLog", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.checkBoxEnableLog.DataBindings.Add(new System.Windows.Forms.Binding("Checked", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "EnableLog", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.checkBoxEnableLog.Location = new System.Drawing.Point(13, 275);
 			this.checkBoxEnableLog.Name = "checkBoxEnableLog";
 			this.checkBoxEnableLog.Size = new System.Drawing.Size(147, 17);
@@ -1079,7 +1079,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			this.checkBoxRememberLog.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.checkBoxRememberLog.BackColor = System.Drawing.Color.Transparent;
 			this.checkBoxRememberLog.Checked = settings1.RememberLog;
-			this.checkBoxRememberLog.DataBindings.Add(new System.Windows.Forms.Binding("Checked", settings1, "RememberLog", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.checkBoxRememberLog.DataBindings.Add(new System.Windows.Forms.Binding("Checked", SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default, "RememberLog", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.checkBoxRememberLog.Location = new System.Drawing.Point(34, 318);
 			this.checkBoxRememberLog.Name = "checkBoxRememberLog";
 			this.checkBoxRememberLog.Size = new System.Drawing.Size(211, 17);
