@@ -31,7 +31,7 @@ namespace SolidWorks.Interop.sldworks
 
 	public partial class SldWorks : ISldWorks
 	{
-		public static string Revision = "31.1.0";
+		public string Revision = "31.1.0";
 		public string Language = "german";
 		public readonly List<ModelDoc2> Documents = new List<ModelDoc2>();
 		public readonly List<Registration> Registrations = new List<Registration>();
