@@ -330,20 +330,20 @@ namespace SOLROTIA.Common.Solex
         private void OnDocEventCallback(SxEventMgrDocTypeEnum docType, SxEventMgrDocActionTypeEnum type, object args = null)
         {
             foreach (var docAction in
-                from kvp in DocActions
+                from kvp in DocActions.ToList()
                 where kvp.Key.Equals(docType)
                 select kvp.Value)
             {
                 // Each entry with a matching type contributes its own callback list, so a delegate
                 // registered on two documents of the same kind runs twice.
                 foreach (var myAction in
-                    from action in docAction
+                    from action in docAction.ToList()
                     where action.Type.Equals(type)
                     select action.Actions)
                 {
-                    // These lists are enumerated live as well. Callbacks must not register or
-                    // remove document callbacks for this kind while they run.
-                    foreach (var m in myAction)
+                    // Copies are enumerated, so callbacks may register or remove document
+                    // callbacks (e.g. clear them when their document closes) while they run.
+                    foreach (var m in myAction.ToList())
                     {
                         CallbackMethodInvoker(args, m);
                     }

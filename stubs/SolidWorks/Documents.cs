@@ -122,6 +122,11 @@ namespace SolidWorks.Interop.sldworks
 		internal virtual void RaiseConfigurationChange(bool post) { }
 		internal virtual void RaiseDestroy() { }
 
+		/// <summary>Saving and reloading ask the add-ins to write, or read back, their third-party storage.</summary>
+		public void Save() => RaiseStorage(true);
+		public void Reload() => RaiseStorage(false);
+		internal virtual void RaiseStorage(bool save) { }
+
 		// Equations
 		public object GetEquationMgr() => new EquationMgr(this);
 
@@ -142,6 +147,7 @@ namespace SolidWorks.Interop.sldworks
 		public object GetBodies2(int bodyType, bool visibleOnly) => Bodies.Cast<object>().ToArray();
 		internal override void RaiseConfigurationChange(bool post) { if (post) ActiveConfigChangePostNotify?.Invoke(); else ActiveConfigChangeNotify?.Invoke(); }
 		internal override void RaiseDestroy() => DestroyNotify2?.Invoke(0);
+		internal override void RaiseStorage(bool save) { if (save) SaveToStorageStoreNotify?.Invoke(); else LoadFromStorageStoreNotify?.Invoke(); }
 	}
 
 	public partial class AssemblyDoc : ModelDoc2, IAssemblyDoc
@@ -150,6 +156,7 @@ namespace SolidWorks.Interop.sldworks
 		public AssemblyDoc(string title) : base((int)swconst.swDocumentTypes_e.swDocASSEMBLY, title) { Root = new Component2 { Name2 = title, Assembly = this }; }
 		internal override void RaiseConfigurationChange(bool post) { if (post) ActiveConfigChangePostNotify?.Invoke(); else ActiveConfigChangeNotify?.Invoke(); }
 		internal override void RaiseDestroy() => DestroyNotify2?.Invoke(0);
+		internal override void RaiseStorage(bool save) { if (save) SaveToStorageStoreNotify?.Invoke(); else LoadFromStorageStoreNotify?.Invoke(); }
 		public IEnumerable<Component2> Components() => Root.All().Skip(1);
 
 		/// <summary>Adds a component of the named part at the root and its feature to the tree.</summary>
@@ -188,6 +195,7 @@ namespace SolidWorks.Interop.sldworks
 		public DrawingDoc(string title) : base((int)swconst.swDocumentTypes_e.swDocDRAWING, title) { }
 		internal override void RaiseConfigurationChange(bool post) { if (post) ActiveConfigChangePostNotify?.Invoke(); else ActiveConfigChangeNotify?.Invoke(); }
 		internal override void RaiseDestroy() => DestroyNotify2?.Invoke(0);
+		internal override void RaiseStorage(bool save) { if (save) SaveToStorageStoreNotify?.Invoke(); else LoadFromStorageStoreNotify?.Invoke(); }
 	}
 
 	public partial interface IPartDoc { }

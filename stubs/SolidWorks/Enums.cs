@@ -21,7 +21,7 @@ namespace SolidWorks.Interop.swconst
 	// The add-in turns these names into its own return codes, so they carry the same names.
 	public enum swAddMateError_e { ErrorUknown = 0, NoError = 1, IncorrectMateType = 2, IncorrectAlignment = 3, IncorrectSelections = 4, OverDefinedAssembly = 5, IncorrectGearRatios = 6 }
 	public enum swUserPreferenceToggle_e { swAutomaticDrawingViewUpdateForceOff, swDrawingViewSmoothDynamicMotion, swEdgesDisplayShadedPlanes, swEdgesHighlightFeatureEdges, swPerformanceAlwaysGenerateCurvature, swPerformanceDynamicUpdateOnMove, swPerformancePreviewDuringOpen, swPerformanceVerifyOnRebuild, swTransparencyHighQualityDynamic, swUseAlphaTransparency, swUseShadedPreview }
-	public enum swUserPreferenceDoubleValue_e { swMateAnimationSpeed }
+	public enum swUserPreferenceDoubleValue_e { swMateAnimationSpeed = 100 }
 	public enum swUserPreferenceIntegerValue_e { }
 	public enum swUserPreferenceStringValue_e { }
 	public enum swSelectType_e
