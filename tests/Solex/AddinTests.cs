@@ -6,8 +6,12 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class AddinTests
+	public class AddinTests : System.IDisposable
 	{
+		// A connection builds a new Sx; what an earlier test attached is shut down first.
+		public AddinTests() { Sx.Self?.Shutdown(); }
+		public void Dispose() { Sx.Self?.Shutdown(); }
+
 		public class RecordingAddin : Addin
 		{
 			public readonly List<string> Hooks = new List<string>();
