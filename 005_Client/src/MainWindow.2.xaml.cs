@@ -362,7 +362,7 @@ namespace Client
             }
             if (chkWebcamEnabled.IsChecked.Value)
             {
-                webcamTimer.Start();
+                resolutionTimer.Start();
             }
         }
 
@@ -519,7 +519,7 @@ namespace Client
                 // open device is stopped and disposed.
                 if (chkWebcamEnabled.IsChecked.Value)
                 {
-                    webcamTimer.Start();
+                    resolutionTimer.Start();
                 }
                 else
                 {
@@ -615,7 +615,7 @@ namespace Client
             sptVideoAngle.EditValue = settings.VideoAngle;
             sptVideoOpacity.EditValue = settings.VideoOpacity;
 
-            storedText = settings.GetVideoFile();
+            storedText = settings.VideoFile;
 
             chkVideoMaskEnabled.IsChecked = settings.VideoMaskEnabled;
 

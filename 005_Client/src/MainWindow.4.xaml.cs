@@ -459,6 +459,11 @@ namespace Client
             CmdDrop.CommandText = Sql;
             CmdDrop.ExecuteNonQuery();
 
+            Sql = SQLEntity.createProjectTables;
+            CmdDrop = new SQLiteCommand(App.ConnectionProject);
+            CmdDrop.CommandText = Sql;
+            CmdDrop.ExecuteNonQuery();
+
             #endregion
 
         }

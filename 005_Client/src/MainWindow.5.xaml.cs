@@ -59,8 +59,8 @@ namespace Client
         //重新设置摄像头位置
         private void ApplyWebcamLayout(object sender, RoutedEventArgs e)
         {
-            webcam.SetLeft((double)sptWebcamLeft.Value);
-            webcam.SetTop((double)sptWebcamTop.Value);
+            Canvas.SetLeft(webcam, (double)sptWebcamLeft.Value);
+            Canvas.SetTop(webcam, (double)sptWebcamTop.Value);
 
             webcam.Width = (double)sptWebcamWidth.Value;
             webcam.Height = (double)sptWebcamHeight.Value;
@@ -346,8 +346,8 @@ namespace Client
         //时间显示重新设置
         private void ApplyTimeLayout(object sender, RoutedEventArgs e)
         {
-            lblTime.SetLeft((double)sptTimeLeft.Value);
-            lblTime.SetTop((double)sptTimeTop.Value);
+            Canvas.SetLeft(lblTime, (double)sptTimeLeft.Value);
+            Canvas.SetTop(lblTime, (double)sptTimeTop.Value);
             lblTime.RenderTransform = new RotateTransform((double)sptTimeAngle.Value);
         }
 

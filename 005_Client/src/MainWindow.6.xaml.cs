@@ -47,14 +47,14 @@ namespace Client
             {
                 return;
             }
-            nRpioNE9OM = new BitmapImage(new Uri(dialog.FileName));
+            recaptureButtonPicture = new BitmapImage(new Uri(dialog.FileName));
 
-            imgRecaptureButton.Source = nRpioNE9OM;
+            imgRecaptureButton.Source = recaptureButtonPicture;
             // PixelWidth and PixelHeight ignore the file's DPI, so a 200 x 80 pixel PNG is always
             // shown as 200 x 80 units. The size is set only when an image is picked, and Clear
             // keeps the old size.
-            imgRecaptureButton.Width = nRpioNE9OM.PixelWidth;
-            imgRecaptureButton.Height = nRpioNE9OM.PixelHeight;
+            imgRecaptureButton.Width = recaptureButtonPicture.PixelWidth;
+            imgRecaptureButton.Height = recaptureButtonPicture.PixelHeight;
             isDirty = true;
         }
 
@@ -62,7 +62,7 @@ namespace Client
         {
             // Both the kept bitmap and the shown source are dropped, so the button has no picture
             // until Browse picks a new one.
-            nRpioNE9OM = null;
+            recaptureButtonPicture = null;
             imgRecaptureButton.Source = null;
             isDirty = true;
         }
@@ -401,7 +401,7 @@ namespace Client
                 backupImage3 = null;
                 captureButtonPicture = null;
                 queryButtonPicture = null;
-                nRpioNE9OM = null;
+                recaptureButtonPicture = null;
                 rewriteButtonPicture = null;
                 saveButtonPicture = null;
                 writeColorButtonPicture = null;

@@ -87,9 +87,9 @@ namespace Client
             // The border colour, thickness and corner radius go into window resources under keys
             // numbered per field, not onto the text box. Anything reading these keys sees the new
             // values, so the key text must stay in step with those readers.
-            this.Resources["FieldBorderBrush7"] = this.FieldBorderColor7.Color;
-            this.Resources["FieldBorderThickness7"] = new Thickness((double)this.sptFieldBorderThickness7.Value);
-            this.Resources["FieldCornerRadius7"] = new CornerRadius((double)this.sptFieldCornerRadius7.Value);
+            this.Resources["fieldBorderColor7"] = this.FieldBorderColor7.Color;
+            this.Resources["fieldBorderThickness7"] = new Thickness((double)this.sptFieldBorderThickness7.Value);
+            this.Resources["fieldBorderCornerRadius7"] = new CornerRadius((double)this.sptFieldCornerRadius7.Value);
 
             // The spinner holds transparency as a percentage, so 0 gives opacity 1, 25 gives 0.75
             // and 100 makes the field invisible.
@@ -172,9 +172,9 @@ namespace Client
             Canvas.SetLeft(this.txtField8, (double)this.sptFieldLeft8.Value);
             Canvas.SetTop(this.txtField8, (double)this.sptFieldTop8.Value);
 
-            this.Resources["FieldBorderBrush8"] = this.FieldBorderColor8.Color;
-            this.Resources["FieldBorderThickness8"] = new Thickness((double)this.sptFieldBorderThickness8.Value);
-            this.Resources["FieldCornerRadius8"] = new CornerRadius((double)this.sptFieldCornerRadius8.Value);
+            this.Resources["fieldBorderColor8"] = this.FieldBorderColor8.Color;
+            this.Resources["fieldBorderThickness8"] = new Thickness((double)this.sptFieldBorderThickness8.Value);
+            this.Resources["fieldBorderCornerRadius8"] = new CornerRadius((double)this.sptFieldCornerRadius8.Value);
 
             this.txtField8.Opacity = 1 - ((double)this.sptFieldOpacity8.Value / 100);
 
@@ -253,9 +253,9 @@ namespace Client
             Canvas.SetLeft(this.txtField9, (double)this.sptFieldLeft9.Value);
             Canvas.SetTop(this.txtField9, (double)this.sptFieldTop9.Value);
 
-            this.Resources["FieldBorderBrush9"] = this.FieldBorderColor9.Color;
-            this.Resources["FieldBorderThickness9"] = new Thickness((double)this.sptFieldBorderThickness9.Value);
-            this.Resources["FieldCornerRadius9"] = new CornerRadius((double)this.sptFieldCornerRadius9.Value);
+            this.Resources["fieldBorderColor9"] = this.FieldBorderColor9.Color;
+            this.Resources["fieldBorderThickness9"] = new Thickness((double)this.sptFieldBorderThickness9.Value);
+            this.Resources["fieldBorderCornerRadius9"] = new CornerRadius((double)this.sptFieldCornerRadius9.Value);
 
             this.txtField9.Opacity = 1 - ((double)this.sptFieldOpacity9.Value / 100);
 
@@ -334,9 +334,9 @@ namespace Client
             Canvas.SetLeft(this.txtField10, (double)this.sptFieldLeft10.Value);
             Canvas.SetTop(this.txtField10, (double)this.sptFieldTop10.Value);
 
-            this.Resources["FieldBorderBrush10"] = this.FieldBorderColor10.Color;
-            this.Resources["FieldBorderThickness10"] = new Thickness((double)this.sptFieldBorderThickness10.Value);
-            this.Resources["FieldCornerRadius10"] = new CornerRadius((double)this.sptFieldCornerRadius10.Value);
+            this.Resources["fieldBorderColor10"] = this.FieldBorderColor10.Color;
+            this.Resources["fieldBorderThickness10"] = new Thickness((double)this.sptFieldBorderThickness10.Value);
+            this.Resources["fieldBorderCornerRadius10"] = new CornerRadius((double)this.sptFieldCornerRadius10.Value);
 
             this.txtField10.Opacity = 1 - ((double)this.sptFieldOpacity10.Value / 100);
 

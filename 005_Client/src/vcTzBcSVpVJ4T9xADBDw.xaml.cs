@@ -212,7 +212,7 @@ namespace Client
             button = new ButtonRecord();
             button.NewRecord = true;
             button.ButtonID = App.RecaptureButtonID;
-            button.Picture = nRpioNE9OM;
+            button.Picture = recaptureButtonPicture;
 
             button.Visible = chkRecaptureButton.IsChecked.Value;
             button.Left = (int)sptRecaptureButtonLeft.Value;

@@ -83,7 +83,7 @@ namespace VersionStore
         }
         public void OpenSecondaryReader()
         {
-            string s = "SELECT * FROM TableInfo WHERE = ";
+            string s = "SELECT * FROM TableInfo WHERE 1 ";
             SQLiteCommand v = new SQLiteCommand(Client.App.ConnectionProject);
             v.CommandText = s;
             reader = v.ExecuteReader();
