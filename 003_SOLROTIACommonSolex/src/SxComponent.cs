@@ -16,7 +16,7 @@ namespace SOLROTIA.Common.Solex
         #region Getting Component by features
 
         /// <summary>
-        /// The first search covers only the top-level children of the active document's root
+        /// The first search covers only the top-level children of targetDoc's root
         /// component, matching on name. Failing that, it selects the component by ID in targetDoc
         /// and then clears that selection. Returns null if the document or feature is null, or if
         /// nothing is found.
@@ -27,7 +27,7 @@ namespace SOLROTIA.Common.Solex
             if (feature == null) return null;
 
             var docName = Sx.Doc.GetTitle(targetDoc);
-            var swConfig = Sx.Doc.ActiveDoc.GetActiveConfiguration() as sw.Configuration;
+            var swConfig = targetDoc.GetActiveConfiguration() as sw.Configuration;
 
             if (swConfig != null)
             {

@@ -98,14 +98,13 @@ namespace SOLROTIA.Common.Solex
             var count = (int)param_1.GetDoubleValue();
 
             var components = new List<Component2>();
-            // Each pass calls GetNextFeature on the folder feature itself, so every iteration sees
-            // the same next feature. The loop does not walk further down the tree.
+            // Each pass steps one feature further down the tree from the folder.
+            var nextFeat = feat;
             for (int i = 0; i < count; i++)
             {
-                var nextFeat = feat.GetNextFeature() as Feature;
-                // A missing next feature still uses up one pass, so the result can hold fewer
-                // items than the stored count.
-                if (nextFeat == null) continue;
+                nextFeat = nextFeat.GetNextFeature() as Feature;
+                // The tree may end before the stored count, so the result can hold fewer items.
+                if (nextFeat == null) break;
 
                 var comp = Sx.Component.FromFeature(nextFeat);
                 if (comp != null) components.Add(comp);
@@ -207,10 +206,11 @@ namespace SOLROTIA.Common.Solex
             var count = (int)param_1.GetDoubleValue();
 
             var components = new List<Component2>();
+            var nextFeat = feat;
             for (int i = 0; i < count; i++)
             {
-                var nextFeat = feat.GetNextFeature() as Feature;
-                if (nextFeat == null) continue;
+                nextFeat = nextFeat.GetNextFeature() as Feature;
+                if (nextFeat == null) break;
 
                 var comp = Sx.Component.FromFeature(nextFeat);
                 if (comp != null) components.Add(comp);

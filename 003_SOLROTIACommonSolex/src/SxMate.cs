@@ -283,9 +283,7 @@ namespace SOLROTIA.Common.Solex
         /// <param name="targetDoc">Assembly to remove mates from</param>
         public void DeleteAllMates(ModelDoc2 targetDoc)
         {
-            // Looks up the mate folder in the active document, not in targetDoc, while the
-            // deletion below runs on targetDoc, so both must be the same document.
-            Feature matesFolder = this.GetMateGroupFeature();
+            Feature matesFolder = this.GetMateGroupFeature(targetDoc);
             if (matesFolder != null)
             {
                 Feature mateFeature = matesFolder.GetFirstSubFeature() as Feature;

@@ -162,7 +162,23 @@ namespace SolidWorks.Interop.sldworks
 			return component;
 		}
 		public bool UnfixComponent() { foreach (var c in ((SelectionMgr)SelectionManager).Objects.OfType<Component2>()) c.Fixed = false; return true; }
-		public bool ReorderComponents(object components, object target, int where) => target != null;
+		/// <summary>Moves the components' features (as one component or wrapped in an array): 1 after the target,
+		/// 2 after the folder that holds the target (out of it), 3 into the target folder at its end.</summary>
+		public bool ReorderComponents(object components, object target, int where)
+		{
+			Feature FeatureOf(object o) => o as Feature ?? Features.FirstOrDefault(f => f.Specific != null && f.Specific == ((o as System.Runtime.InteropServices.DispatchWrapper)?.WrappedObject ?? o));
+			var moved = (components as object[] ?? new[] { components }).Select(FeatureOf).ToList();
+			var anchor = FeatureOf(target);
+			if (anchor == null || moved.Contains(null) || moved.Contains(anchor)) return false;
+			var box = where == 2 ? anchor.Folder ?? anchor : anchor;
+			bool Inside(Feature f, Feature folder) => f != null && (f.Folder == folder || Inside(f.Folder, folder));
+			foreach (var f in moved) Features.Remove(f);
+			var end = Features.IndexOf(box);
+			while (end + 1 < Features.Count && Inside(Features[end + 1], box)) end++;
+			Features.InsertRange(end + 1, moved);
+			foreach (var f in moved) f.Folder = where == 3 ? box : box.Folder;
+			return true;
+		}
 
 		/// <summary>Mates the two selected entities; the error code tells what went wrong.</summary>
 		public Mate2 AddMate3(int mateType, int align, bool flip, double distance, double distanceAbsUpperLimit, double distanceAbsLowerLimit,
@@ -178,7 +194,8 @@ namespace SolidWorks.Interop.sldworks
 			var mate = new Mate2 { Type = mateType, Alignment = align, Assembly = this };
 			foreach (var e in selected) mate.Entities.Add(new MateEntity2 { Reference = e, ReferenceComponent = (e as Face2)?.Component });
 			var group = Features.FirstOrDefault(f => f.TypeName == "MateGroup") ?? AddFeature(new Feature("Mates", "MateGroup"));
-			group.AddSubFeature(new Feature(((swconst.swMateType_e)mateType).ToString().Substring(6).ToLowerInvariant() + (group.SubFeatures.Count + 1), "Mate" + ((swconst.swMateType_e)mateType).ToString().Substring(6)) { Specific = mate });
+			var kind = ((swconst.swMateType_e)mateType).ToString().Substring(6).ToLowerInvariant();
+			group.AddSubFeature(new Feature(kind + (group.SubFeatures.Count + 1), "Mate" + char.ToUpperInvariant(kind[0]) + kind.Substring(1)) { Specific = mate });
 			return mate;
 		}
 	}
@@ -247,9 +264,9 @@ namespace SolidWorks.Interop.sldworks
 		{
 			switch (type)
 			{
-				case "COMPONENT": return (_document as AssemblyDoc)?.Components().FirstOrDefault(c => c.Name2 + "@" + _document.Title == name || c.Name2 == name);
+				case "COMPONENT": return (_document as AssemblyDoc)?.Components().FirstOrDefault(c => c.QualifiedName + "@" + _document.Title == name || c.Name2 + "@" + _document.Title == name || c.Name2 == name);
 				case "DIMENSION": return _document.Dimensions().FirstOrDefault(d => d.FullName == name);
-				default: return _document.AllFeatures().FirstOrDefault(f => f.Name == name || f.Name + "@" + _document.Title == name);
+				default: return _document.AllFeatures().FirstOrDefault(f => f.Name == name || f.Name + "@" + _document.Title == name || f.Owner != null && f.Name + "@" + f.Owner.Name + "@" + _document.Title == name);
 			}
 		}
 
@@ -268,9 +285,11 @@ namespace SolidWorks.Interop.sldworks
 		{
 			var selection = (SelectionMgr)_document.SelectionManager;
 			var any = false;
-			foreach (var o in selection.Objects.ToList())
+			foreach (var s in selection.Objects.ToList())
 			{
+				var o = s is Mate2 ? _document.AllFeatures().FirstOrDefault(x => x.Specific == s) : s;
 				if (o is Feature f) any |= f.Owner != null ? f.Owner.SubFeatures.Remove(f) : _document.Features.Remove(f);
+				if (o is Feature folder) foreach (var x in _document.Features.Where(x => x.Folder == folder)) x.Folder = folder.Folder;
 				if (o is Component2 c && _document is AssemblyDoc asm) { any |= asm.Root.Remove(c); _document.Features.RemoveAll(x => x.Specific == c); }
 			}
 			selection.Clear();

@@ -20,7 +20,7 @@ namespace SolidWorks.Interop.sldworks
 	public partial class Feature : IFeature, Entity
 	{
 		public ModelDoc2 Document;
-		public Feature Owner;
+		public Feature Owner, Folder;
 		public string Name { get; set; }
 		public string TypeName;
 		public object Specific, Definition;
@@ -239,6 +239,7 @@ namespace SolidWorks.Interop.sldworks
 			Children.Add(child);
 			return child;
 		}
+		internal string QualifiedName => Parent == null ? Name2 : Name2 + "@" + Parent.QualifiedName;
 		internal IEnumerable<Component2> All() => new[] { this }.Concat(Children.SelectMany(c => c.All()));
 		internal bool Remove(Component2 c) => Children.Remove(c) || Children.Any(x => x.Remove(c));
 		public object GetChildren() => Children.Cast<object>().ToArray();
