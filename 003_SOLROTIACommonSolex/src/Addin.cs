@@ -151,10 +151,10 @@ namespace SOLROTIA.Common.Solex
       try
       {
         // The title comes from the caller's own assembly settings under
-        // "<namespace>.Settings.Base"; any failure, including a missing key or a non-string value,
-        // falls back to the fixed title.
+        // "<namespace>.Settings.Base"; any failure, including a missing section or key, falls back
+        // to the fixed title.
         Sx.Dialogs.Title = (new CustomSettings(Solex.CallerType.Assembly))
-          .Get("ApplicationTitle", Solex.CallerType.Namespace + ".Settings.Base") as string;
+          .GetEntries(Solex.CallerType.Namespace + ".Settings.Base")["ApplicationTitle"];
       }
       catch
       {
