@@ -9,13 +9,13 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class ExcelSaverTests : IDisposable
+	public class ExcelSaverTests : ShutsSxDown
 	{
 		readonly string _folder = Path.Combine(Path.GetTempPath(), "solex-excel-" + Guid.NewGuid());
 
 		public ExcelSaverTests() { Directory.CreateDirectory(_folder); }
 
-		public void Dispose() { Directory.Delete(_folder, true); }
+		public override void Dispose() { base.Dispose(); Directory.Delete(_folder, true); }
 
 		/// <summary>A workbook as an add-in opens it: one sheet "Passungen" with a text and a number.</summary>
 		ExcelWorkbook Open()

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class ImagingTests
+	public class ImagingTests : ShutsSxDown
 	{
 		public class IconAddin : LibAddin
 		{

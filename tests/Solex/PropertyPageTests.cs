@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -31,7 +32,13 @@ namespace Tests.Solex
 		}
 	}
 
-	public class PropertyPageTests
+	/// <summary>Leaves no add-in connected behind: the library keeps its host, application and helpers in statics.</summary>
+	public abstract class ShutsSxDown : IDisposable
+	{
+		public virtual void Dispose() { if (Sx.Self != null) Sx.Self.Shutdown(); }
+	}
+
+	public class PropertyPageTests : ShutsSxDown
 	{
 		class DemoPage : SxPropertyPageBase
 		{

@@ -9,7 +9,7 @@ namespace Tests.Solex
 {
 	public class Spot { public int X; public int Y; }
 
-	public class SettingsTests : IDisposable
+	public class SettingsTests : ShutsSxDown
 	{
 		const string Section = "Tests.Solex.Settings.Base";
 		const string Types = ", System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089";
@@ -34,8 +34,9 @@ namespace Tests.Solex
 			File.WriteAllText(ConfigFile, text);
 		}
 
-		public void Dispose()
+		public override void Dispose()
 		{
+			base.Dispose();
 			if (_original == null) File.Delete(ConfigFile); else File.WriteAllText(ConfigFile, _original);
 		}
 
