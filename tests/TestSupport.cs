@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,7 +24,9 @@ namespace Tests
 			{
 				foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
 				{
-					Texts.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+					// Mono's message box paints its text, which it keeps in a field of its own.
+					var message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
+					Texts.Add(form.Text + ": " + (message ?? string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text))));
 					form.DialogResult = _answer;
 					form.Close();
 				}
