@@ -202,7 +202,8 @@ namespace SOLROTIA.Products.Toleranzassistent
 					if (File.Exists(sourceFilePath))
 					{
 						File.Copy(sourceFilePath, targetFilePath);
-						SetFileAccess(targetFilePath);
+						// File access rules exist only on Windows; elsewhere the copy keeps the folder's rights.
+						if (Environment.OSVersion.Platform == PlatformID.Win32NT) SetFileAccess(targetFilePath);
 					}
 				}
 				Properties.Settings.Default.PasstabFileLocation = targetFilePath;
