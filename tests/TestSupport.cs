@@ -27,8 +27,13 @@ namespace Tests
 					// Mono's message box paints its text, which it keeps in a field of its own.
 					var message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
 					Texts.Add(form.Text + ": " + (message ?? string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text))));
-					form.DialogResult = _answer;
-					form.Close();
+					var button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == _answer);
+					if (button != null) button.PerformClick();
+					else
+					{
+						form.DialogResult = _answer;
+						form.Close();
+					}
 				}
 			};
 			_timer.Start();

@@ -21,9 +21,9 @@ namespace Tests.Toleranzassistent
 			Directory.CreateDirectory(_dir);
 		}
 
-		protected ModelDoc2 Open(string model)
+		protected ModelDoc2 Open(string model, string name = "Welle")
 		{
-			var file = Path.Combine(_dir, "Welle.sldprt");
+			var file = Path.Combine(_dir, name + ".sldprt");
 			File.WriteAllText(file, model);
 			return Host.OpenDoc(file);
 		}
