@@ -112,20 +112,20 @@ using SolidWorks.Interop.swdocumentmgr;
 				        case "pt":
 					        return "pt-PT";
 
-				        case "cz":
-					        return "cz-CZ";
+				        case "cs":
+					        return "cs-CZ";
 
 				        case "pl":
 					        return "pl-PL";
 
 				        case "ko":
-					        return "ko-KO";
+					        return "ko-KR";
 
-				        case "jp":
-					        return "jp-JP";
+				        case "ja":
+					        return "ja-JP";
 
-				        case "cn":
-					        return "cn-CN";
+				        case "zh":
+					        return "zh-CN";
 
 				        case "ru":
 					        return "ru-RU";

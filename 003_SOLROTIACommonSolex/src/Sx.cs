@@ -456,15 +456,15 @@ namespace SOLROTIA.Common.Solex
                 case "portugese-brazilian":
                     return "pt";
                 case "czech":
-                    return "cz";
+                    return "cs";
                 case "polish":
                     return "pl";
                 case "korean":
                     return "ko";
                 case "japanese":
-                    return "jp";
+                    return "ja";
                 case "chinese":
-                    return "cn";
+                    return "zh";
                 case "russian":
                     return "ru";
                 default:

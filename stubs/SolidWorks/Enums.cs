@@ -1,9 +1,9 @@
 // Stand-in for the CAD host's interop API (swconst): the enums and members that 003 and 004 use.
-// Values are plain and distinct; where the code writes a number (the tolerance types 7 and 8), they agree.
+// Values are plain and distinct; where the code writes a number (the tolerance types 7 and 8), they agree. The swDocTemplateType* values are bits, as the toolbar ORs them.
 namespace SolidWorks.Interop.swconst
 {
 	public enum swDocumentTypes_e { swDocNONE = 0, swDocPART = 1, swDocASSEMBLY = 2, swDocDRAWING = 3, swDocSDM = 4 }
-	public enum swDocTemplateTypes_e { swDocTemplateTypeNONE = 0, swDocTemplateTypePART = 1, swDocTemplateTypeASSEMBLY = 2, swDocTemplateTypeDRAWING = 3, swDocNONE = 0, swDocPART = 1, swDocASSEMBLY = 2, swDocDRAWING = 3, swDocSDM = 4 }
+	public enum swDocTemplateTypes_e { swDocTemplateTypeNONE = 1, swDocTemplateTypePART = 2, swDocTemplateTypeASSEMBLY = 4, swDocTemplateTypeDRAWING = 8, swDocNONE = 0, swDocPART = 1, swDocASSEMBLY = 2, swDocDRAWING = 3, swDocSDM = 4 }
 	public enum swTolType_e { swTolNONE = 0, swTolBILAT = 2, swTolLIMIT = 3, swTolSYMMETRIC = 4, swTolFIT = 7, swTolFITWITHTOL = 8, swTolFITTOLONLY = 9, swTolMETRIC = 10 }
 	public enum swDimensionType_e { swLinearDimension = 2, swAngularDimension = 3 }
 	public enum swSetValueInConfiguration_e { swSetValue_InThisConfiguration = 1, swSetValue_InAllConfigurations = 2, swSetValue_InSpecificConfigurations = 3 }
