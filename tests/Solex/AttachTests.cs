@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class AttachTests
+	public class AttachTests : SolexTest
 	{
 		public class ToolAddin : Addin { }
 

@@ -21,10 +21,10 @@ namespace Tests.Solex.Languages
 
 namespace Tests.Solex
 {
-	public class CultureTests : IDisposable
+	public class CultureTests : SolexTest
 	{
 		readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture, _uiCulture = Thread.CurrentThread.CurrentUICulture;
-		public void Dispose() { Thread.CurrentThread.CurrentCulture = _culture; Thread.CurrentThread.CurrentUICulture = _uiCulture; }
+		public override void Dispose() { base.Dispose(); Thread.CurrentThread.CurrentCulture = _culture; Thread.CurrentThread.CurrentUICulture = _uiCulture; }
 
 		public class PlainAddin : Addin
 		{

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class DialogTests
+	public class DialogTests : SolexTest
 	{
 		[Fact]
 		public void MessagesCarryTheDialogTitle()

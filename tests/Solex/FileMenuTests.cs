@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class FileMenuTests
+	public class FileMenuTests : SolexTest
 	{
 		[Fact]
 		public void FileOpenAndSaveAsItemsAreRegisteredWithFiltersAndReceiveTheFileName()

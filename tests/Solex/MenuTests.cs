@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -40,7 +41,13 @@ namespace Tests.Solex
 		}
 	}
 
-	public class MenuTests
+	/// <summary>Clears the library's process-wide helpers after each test, so the next test's host starts clean.</summary>
+	public abstract class SolexTest : IDisposable
+	{
+		public virtual void Dispose() => Sx.Self?.Shutdown();
+	}
+
+	public class MenuTests : SolexTest
 	{
 		[Fact]
 		public void MenuItemIsRegisteredClickedValidatedAndRemoved()

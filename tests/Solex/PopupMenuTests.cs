@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class PopupMenuTests
+	public class PopupMenuTests : SolexTest
 	{
 		[Fact]
 		public void PopupItemIsRegisteredPerSelectionTypeClickedValidatedAndRemoved()

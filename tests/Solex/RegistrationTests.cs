@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class RegistrationTests
+	public class RegistrationTests : SolexTest
 	{
 		[AutoRegister(true), LoadAtStartup(true), Guid("5E1F0A11-0000-4000-8000-00000000A001")]
 		public class StartupAddin : Addin
@@ -40,6 +40,9 @@ namespace Tests.Solex
 		{
 			Registry.LocalMachine.DeleteSubKeyTree(AddinKey(t), false);
 			Registry.CurrentUser.DeleteSubKeyTree(StartupKey(t), false);
+			foreach (var key in new[] { Registry.LocalMachine, Registry.CurrentUser })
+				foreach (var name in new[] { "SOFTWARE\\SolidWorks\\Addins", "Software\\SolidWorks\\AddInsStartup", "SOFTWARE\\SolidWorks" })
+					try { key.DeleteSubKey(name, false); } catch (InvalidOperationException) { } // only while empty
 		}
 
 		[Fact]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class ToolbarTests
+	public class ToolbarTests : SolexTest
 	{
 		[Fact]
 		public void ToolbarWithIconStripsIsRegisteredClickedValidatedAndRemoved()
