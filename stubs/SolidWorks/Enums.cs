@@ -1,5 +1,5 @@
 // Stand-in for the CAD host's interop API (swconst): the enums and members that 003 and 004 use.
-// Values are plain and distinct; where the code writes a number (the tolerance types 7 and 8), they agree.
+// Values are plain and distinct; where the code writes a number (the tolerance types 7 and 8), they agree. The swDocTemplateType* values are bits, as the toolbar ORs them.
 namespace SolidWorks.Interop.swconst
 {
 	public enum swDocumentTypes_e { swDocNONE = 0, swDocPART = 1, swDocASSEMBLY = 2, swDocDRAWING = 3, swDocSDM = 4 }
