@@ -42,3 +42,12 @@ namespace Tests
 		public void Dispose() => _timer.Dispose();
 	}
 }
+
+namespace Tests.Solex
+{
+	/// <summary>The library keeps one Sx per process: each test shuts down what it attached.</summary>
+	public abstract class SolexTest : IDisposable
+	{
+		public virtual void Dispose() => SOLROTIA.Common.Solex.Sx.Self?.Shutdown();
+	}
+}

@@ -41,11 +41,6 @@ namespace Tests.Solex
 	}
 
 	/// <summary>Shuts the library down after each test, so that no cached helper keeps this test's host.</summary>
-	public abstract class SolexTest : System.IDisposable
-	{
-		public void Dispose() => Sx.Self?.Shutdown();
-	}
-
 	public class DocTests : SolexTest
 	{
 		[Theory]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class ExcelSaverTests : ShutsSxDown
+	public class ExcelSaverTests : SolexTest
 	{
 		readonly string _folder = Path.Combine(Path.GetTempPath(), "solex-excel-" + Guid.NewGuid());
 

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class ImagingTests : ShutsSxDown
+	public class ImagingTests : SolexTest
 	{
 		public class IconAddin : LibAddin
 		{

@@ -11,7 +11,7 @@ using LogDebug = SOLROTIA.Common.Solex.Log.Debug;
 
 namespace Tests.Solex
 {
-	public class LoggingTests : ShutsSxDown
+	public class LoggingTests : SolexTest
 	{
 		/// <summary>The logger behind every SxDebug is one per process: start each test from a disabled one without sinks.</summary>
 		static LogDebug Fresh()

@@ -25,10 +25,10 @@ namespace Tests.Solex
 		public override void OnFileSaveMenuDialogItemsRequest(ref List<SxFileSaveMenuDialogItem> items) { items = Saves; }
 
 		/// <summary>Connects to a new host; the library's process-wide helpers are cleared first, as in a fresh host process.</summary>
-		public SldWorks Connect()
+		public SldWorks Connect(string revision = "31.1.0")
 		{
 			Sx.Self?.Shutdown();
-			var host = new SldWorks();
+			var host = new SldWorks { Revision = revision };
 			Assert.True(ConnectToSW(host, 5));
 			return host;
 		}
@@ -42,11 +42,6 @@ namespace Tests.Solex
 	}
 
 	/// <summary>Clears the library's process-wide helpers after each test, so the next test's host starts clean.</summary>
-	public abstract class SolexTest : IDisposable
-	{
-		public virtual void Dispose() => Sx.Self?.Shutdown();
-	}
-
 	public class MenuTests : SolexTest
 	{
 		[Fact]
@@ -79,25 +74,19 @@ namespace Tests.Solex
 		[InlineData("19.2.0", new[] { 0, 1, 2, 3 })]
 		public void MenuVisibleEverywhereIsMadePerDocumentTypeAndEachCopyReachesTheItem(string revision, int[] docTypes)
 		{
-			var saved = SldWorks.Revision;
-			SldWorks.Revision = revision;
-			try
-			{
-				var menu = new SxMenuDialog("Alles");
-				var item = new SxMenuDialogItem(menu, "Tun");
-				int clicks = 0;
-				item.Click += i => clicks++;
-				menu.AddItem(item);
-				SldWorks host;
-				using (new ModalCloser()) host = new UiAddin { Menus = new List<SxMenuDialog> { menu } }.Connect(); // an old host gets a version warning
+			var menu = new SxMenuDialog("Alles");
+			var item = new SxMenuDialogItem(menu, "Tun");
+			int clicks = 0;
+			item.Click += i => clicks++;
+			menu.AddItem(item);
+			SldWorks host;
+			using (new ModalCloser()) host = new UiAddin { Menus = new List<SxMenuDialog> { menu } }.Connect(revision); // an old host gets a version warning
 
-				Assert.Equal(docTypes, host.Registered("Menu").Select(r => r.DocType).ToArray());
-				var items = host.Registered("MenuItem").ToList();
-				Assert.Equal(docTypes, items.Select(r => r.DocType).ToArray());
-				foreach (var r in items) host.Callback(r.Callback);
-				Assert.Equal(docTypes.Length, clicks);
-			}
-			finally { SldWorks.Revision = saved; }
+			Assert.Equal(docTypes, host.Registered("Menu").Select(r => r.DocType).ToArray());
+			var items = host.Registered("MenuItem").ToList();
+			Assert.Equal(docTypes, items.Select(r => r.DocType).ToArray());
+			foreach (var r in items) host.Callback(r.Callback);
+			Assert.Equal(docTypes.Length, clicks);
 		}
 
 		[Fact]

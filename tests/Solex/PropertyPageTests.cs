@@ -33,12 +33,7 @@ namespace Tests.Solex
 	}
 
 	/// <summary>Leaves no add-in connected behind: the library keeps its host, application and helpers in statics.</summary>
-	public abstract class ShutsSxDown : IDisposable
-	{
-		public virtual void Dispose() { if (Sx.Self != null) Sx.Self.Shutdown(); }
-	}
-
-	public class PropertyPageTests : ShutsSxDown
+	public class PropertyPageTests : SolexTest
 	{
 		class DemoPage : SxPropertyPageBase
 		{

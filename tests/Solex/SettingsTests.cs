@@ -9,7 +9,7 @@ namespace Tests.Solex
 {
 	public class Spot { public int X; public int Y; }
 
-	public class SettingsTests : ShutsSxDown
+	public class SettingsTests : SolexTest
 	{
 		const string Section = "Tests.Solex.Settings.Base";
 		const string Types = ", System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089";
