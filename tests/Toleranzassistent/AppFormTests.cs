@@ -56,6 +56,34 @@ namespace Tests.Toleranzassistent
 		}
 
 		[Fact]
+		public void RunFromTheFormCreatesTheTickedConfigurations()
+		{
+			Setting("CloseWindowAfterRun", false);
+			Setting("ConfigCreationModeSelectedIndex", 1);
+			Show();
+			var panel = Field<ItemPanel>("itemPanelToleranceSelection");
+			foreach (var item in panel.Items.OfType<CheckBoxItem>()) item.Checked = item == panel.Items[1];
+			// The bar item shows itself as a button, which the user clicks.
+			var run = (Button)typeof(BaseItem).GetProperty("View", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field<ButtonItem>("buttonRun"));
+			using (new ModalCloser(DialogResult.Yes)) run.PerformClick();
+			Assert.Equal(new[] { "Standard", "Lang", "Standard_Max" }, (string[])_doc.GetConfigurationNames());
+			Assert.NotNull(((Configuration)_doc.GetConfigurationByName("Standard_Max")).GetParent());
+			Assert.Equal(40.2, Dim("D1").ValueIn((Configuration)_doc.GetConfigurationByName("Standard_Max")), 6);
+		}
+
+		[Fact]
+		public void BrowseTakesAnExistingFitTable()
+		{
+			var table = Setting<string>("PasstabFileLocation");
+			Setting("PasstabFileLocation", "");
+			Show();
+			Field<OpenFileDialog>("openFileDialog").FileName = table;
+			using (new ModalCloser()) Field<ButtonX>("buttonBrowseForPasstab").PerformClick();
+			Assert.Equal(table, Setting<string>("PasstabFileLocation"));
+			Assert.Equal(table, Field<TextBoxX>("textBoxPasstab").Text);
+		}
+
+		[Fact]
 		public void NormalizeSelectedRemovesTheirTolerancesOnly()
 		{
 			Show();
