@@ -83,7 +83,6 @@ namespace SolidWorks.Interop.sldworks
 		public object GetActiveConfiguration() => Active;
 		public object GetConfigurationByName(string name) => Configurations.FirstOrDefault(c => c.Name == name);
 		public object GetConfigurationNames() => Configurations.Select(c => c.Name).ToArray();
-		public int GetConfigurationCount() => Configurations.Count;
 		public object AddConfiguration3(string name, string comment, string alternateName, int options) => AddConfiguration(name, comment, null);
 
 		internal Configuration AddConfiguration(string name, string comment, Configuration parent)
@@ -331,12 +330,9 @@ namespace SolidWorks.Interop.sldworks
 		public int Set(string name, string value) { _properties[name] = value; return 0; }
 	}
 
-	/// <summary>Third-party storage inside a document: named streams of bytes.</summary>
+	/// <summary>Third-party storage inside a document, by name.</summary>
 	public partial interface IStorageStore { }
-	public partial class StorageStore : IStorageStore
-	{
-		public readonly Dictionary<string, byte[]> Streams = new Dictionary<string, byte[]>();
-	}
+	public partial class StorageStore : IStorageStore { }
 
 	public partial interface IFeatureManager { bool EnableFeatureTreeWindow { get; set; } bool EnableFeatureTree { get; set; } }
 	public partial class FeatureManager : IFeatureManager
@@ -387,7 +383,6 @@ namespace SolidWorks.Interop.sldworks
 		public int GetSelectedObjectCount2(int mark) => Marked(mark).Count();
 		/// <summary>Objects are numbered from 1 among those with the mark (-1: any mark).</summary>
 		public object GetSelectedObject6(int index, int mark) => Marked(mark).Select(s => s.Key).ElementAtOrDefault(index - 1);
-		public int GetSelectedObjectMark(int index) => _selected.ElementAtOrDefault(index - 1).Value;
 		public int GetSelectedObjectType3(int index, int mark) => TypeOf(GetSelectedObject6(index, mark));
 		public object GetSelectedObjectsComponent3(int index, int mark) => GetSelectedObject6(index, mark) is Component2 c ? c : (GetSelectedObject6(index, mark) as Face2)?.Component;
 		public bool DeSelect2(int index, int mark) { var o = GetSelectedObject6(index, mark); return o != null && Remove(o); }

@@ -74,7 +74,6 @@ namespace SolidWorks.Interop.sldworks
 
 		// Documents
 		public object ActiveDoc => _active;
-		public ModelDoc2 IActiveDoc2 => _active;
 		public int GetDocumentCount() => Documents.Count;
 		public object GetDocuments() => Documents.Cast<object>().ToArray();
 		public DocumentSpecification GetOpenDocSpec(string fileName) => new DocumentSpecification { FileName = fileName };
@@ -151,8 +150,6 @@ namespace SolidWorks.Interop.sldworks
 		private T Preference<T>(int key, T fallback) => Preferences.TryGetValue(key, out var v) ? (T)v : fallback;
 		public bool GetUserPreferenceToggle(int key) => Preference(key, false);
 		public double GetUserPreferenceDoubleValue(int key) => Preference(key, 0d);
-		public int GetUserPreferenceIntegerValue(int key) => Preference(key, 0);
-		public string GetUserPreferenceStringValue(int key) => Preference(key, "");
 		public bool SetUserPreferenceToggle(int key, bool value) { Preferences[key] = value; return true; }
 		public bool SetUserPreferenceDoubleValue(int key, double value) { Preferences[key] = value; return true; }
 		public bool SetUserPreferenceIntegerValue(int key, int value) { Preferences[key] = value; return true; }
