@@ -911,6 +911,8 @@ namespace SOLROTIA.Products.Toleranzassistent
 
             _excelWorkbook.Close();
 
+            var rangeFound = false;
+
             for (int count = 0; count < _passTabXlsDataSet.Tables[0].Rows.Count; count++)
             {
                 // Column 0 of the fit sheet holds the size range as "from-to" text, such as
@@ -920,6 +922,7 @@ namespace SOLROTIA.Products.Toleranzassistent
                 if (check == 1)
                 {
                     GetAllowance(ref dimtab, count);
+                    rangeFound = true;
                     break;
                 }
 
@@ -928,6 +931,13 @@ namespace SOLROTIA.Products.Toleranzassistent
                 {
                     count = count + 1;
                 }
+            }
+
+            // An empty or missing sheet, or a size that no range holds, ends in the same message as
+            // a fit that the table lacks.
+            if (!rangeFound)
+            {
+                MessageBox.Show(OwnerWindow, $"Kein Eintrag für Passung '{dimtab.Nennmass} {dimtab.TolFeld}' gefunden!");
             }
         }
 

@@ -94,15 +94,17 @@ namespace Tests.Toleranzassistent
 			Assert.Equal(20.02, In(doc, "Standard_Max"), 6);
 		}
 
-		[Fact]
-		public void AFitThatTheTableLacksKeepsTheNominalValue()
+		[Theory]
+		[InlineData("20 fit H19 -", "20 H19")]
+		[InlineData("600 fit H7 -", "600 H7")]
+		[InlineData("20 fit X7 -", "20 X7")]
+		public void AFitThatTheTableLacksKeepsTheNominalValueAndSaysSo(string dimension, string fit)
 		{
-			var doc = Open(Welle + "dim D1 20 fit H19 -\ndim D2 600 fit H7 -\n");
+			var doc = Open(Welle + "dim D1 " + dimension + "\n");
 			Assert.True(SOLROTIA.Common.Solex.Addin.InitializeSolexWithoutAddin(new ToleranzAddin(), Host));
-			var shown = RunAgain();
-			Assert.Contains("Kein Eintrag für Passung '20 H19' gefunden!", shown);
-			Assert.Equal(20, In(doc, "Standard_Min"), 6);
-			Assert.Equal(600, In(doc, "Standard_Min", "D2"), 6);
+			var shown = RunAgain(false, "Min");
+			Assert.Contains("Kein Eintrag für Passung '" + fit + "' gefunden!", shown);
+			Assert.Equal(Dim(doc).ValueIn((Configuration)doc.GetConfigurationByName("Standard")), In(doc, "Standard_Min"), 6);
 		}
 
 		[Fact]
