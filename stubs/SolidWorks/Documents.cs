@@ -83,13 +83,13 @@ namespace SolidWorks.Interop.sldworks
 		public object GetActiveConfiguration() => Active;
 		public object GetConfigurationByName(string name) => Configurations.FirstOrDefault(c => c.Name == name);
 		public object GetConfigurationNames() => Configurations.Select(c => c.Name).ToArray();
-		public object AddConfiguration3(string name, string comment, string alternateName, int options) => AddConfiguration(name, comment, null);
+		public object AddConfiguration3(string name, string comment, string alternateName, int options) => AddConfiguration(name, null);
 
-		internal Configuration AddConfiguration(string name, string comment, Configuration parent)
+		internal Configuration AddConfiguration(string name, Configuration parent)
 		{
 			if (Configurations.Any(c => c.Name == name)) return null;
 			var source = Active;
-			var configuration = new Configuration(this, name, comment, parent);
+			var configuration = new Configuration(this, name, parent);
 			Configurations.Add(configuration);
 			// A new configuration that is not derived starts as a copy of the active one.
 			if (parent == null && source != null)
@@ -224,8 +224,7 @@ namespace SolidWorks.Interop.sldworks
 		public readonly ModelDoc2 Document;
 		public readonly Configuration Parent;
 		public string Name { get; set; }
-		public string Comment;
-		internal Configuration(ModelDoc2 document, string name, string comment, Configuration parent) { Document = document; Name = name; Comment = comment; Parent = parent; }
+		internal Configuration(ModelDoc2 document, string name, Configuration parent) { Document = document; Name = name; Parent = parent; }
 		public object GetParent() => Parent;
 		public Component2 GetRootComponent3(bool resolve) => (Document as AssemblyDoc)?.Root;
 		public object GetRootComponent() => (Document as AssemblyDoc)?.Root;
@@ -242,7 +241,7 @@ namespace SolidWorks.Interop.sldworks
 		internal ConfigurationManager(ModelDoc2 document) { _document = document; }
 		public Configuration ActiveConfiguration { get; internal set; }
 		public object AddConfiguration(string name, string comment, string alternateName, int options, string parentConfigName, string description) =>
-			_document.GetConfigurationByName(parentConfigName) is Configuration parent ? _document.AddConfiguration(name, comment, parent) : null;
+			_document.GetConfigurationByName(parentConfigName) is Configuration parent ? _document.AddConfiguration(name, parent) : null;
 	}
 
 	public partial class EquationMgr

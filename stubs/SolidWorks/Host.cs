@@ -171,7 +171,7 @@ namespace SolidWorks.Interop.sldworks
 			return Registrations.Count(r => r.Kind == "MenuItem" && r.DocType == docType) - 1;
 		}
 		public bool RemoveMenu(int docType, string menu, string callback) =>
-			Unregister(r => (r.Kind == "Menu" || r.Kind == "MenuItem") && r.DocType == docType && (r.Text == menu || r.Text.StartsWith(menu + "@") || r.Text.EndsWith("@" + menu) || r.Text.Contains("@" + menu + "@")));
+			Unregister(r => (r.Kind == "Menu" || r.Kind == "MenuItem") && r.DocType == docType && r.Text.Split('@').Contains(menu));
 		public int AddToolbar4(int cookie, string title, string smallBitmap, string largeBitmap, int menuPosition, int docTypes)
 		{
 			var id = _nextToolbar++;

@@ -43,7 +43,7 @@ namespace SolidWorks.Interop.sldworks
 						if (first) { doc.Configurations[0].Name = w[1]; first = false; break; }
 						var parent = w.Length > 2 ? (Configuration)doc.GetConfigurationByName(w[2]) : null;
 						var active = doc.Active;
-						doc.AddConfiguration(w[1], "", parent);
+						doc.AddConfiguration(w[1], parent);
 						doc.ConfigurationManager.ActiveConfiguration = active;
 						break;
 					case "feature": current = feature = doc.AddFeature(new Feature(w[1], w[2])); break;

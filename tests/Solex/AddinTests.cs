@@ -6,11 +6,10 @@ using Xunit;
 
 namespace Tests.Solex
 {
-	public class AddinTests : System.IDisposable
+	public class AddinTests : SolexTest
 	{
 		// A connection builds a new Sx; what an earlier test attached is shut down first.
 		public AddinTests() { Sx.Self?.Shutdown(); }
-		public void Dispose() { Sx.Self?.Shutdown(); }
 
 		public class RecordingAddin : Addin
 		{

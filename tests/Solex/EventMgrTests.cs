@@ -9,11 +9,10 @@ namespace Tests.Solex
 {
 	/// <summary>Attaches the library to a fresh stand-in host without add-in loading, and drops it afterwards
 	/// so that no cached helper keeps this host for the next test.</summary>
-	public abstract class AttachedWithoutAddin : IDisposable
+	public abstract class AttachedWithoutAddin : SolexTest
 	{
 		protected readonly SldWorks _host = new SldWorks();
 		protected AttachedWithoutAddin() => Addin.InitializeSolexWithoutAddin(new Addin(), _host);
-		public virtual void Dispose() => Sx.Self.Shutdown();
 	}
 
 	public class EventMgrTests : AttachedWithoutAddin

@@ -9,7 +9,7 @@ using ToleranzAddin = SOLROTIA.Products.Toleranzassistent.Addin;
 namespace Tests.Toleranzassistent
 {
 	/// <summary>A stand-in host with a part made from model text, in the culture that the add-in sets.</summary>
-	public abstract class ToleranzTest : IDisposable
+	public abstract class ToleranzTest : Tests.Solex.SolexTest
 	{
 		protected readonly SldWorks Host = new SldWorks();
 		private readonly string _dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -33,9 +33,9 @@ namespace Tests.Toleranzassistent
 		protected static T Setting<T>(string name) => (T)Settings.GetType().GetProperty(name).GetValue(Settings);
 		protected static void Setting(string name, object value) => Settings.GetType().GetProperty(name).SetValue(Settings, value);
 
-		public virtual void Dispose()
+		public override void Dispose()
 		{
-			Sx.Self?.Shutdown();
+			base.Dispose();
 			Directory.Delete(_dir, true);
 		}
 	}
