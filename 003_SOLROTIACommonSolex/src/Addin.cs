@@ -176,7 +176,7 @@ namespace SOLROTIA.Common.Solex
       // An unsupported host version only warns; connecting still goes on.
       if (!Solex.IsValidVersion())
       {
-        Sx.Dialogs.ShowWarning(Base.ErrorInvalidVersion);
+        Sx.Dialogs.ShowWarning(string.Format(Base.ErrorInvalidVersion, (ThisSW as SldWorks)?.RevisionNumber(), Config.SWX_REQUIRED_VERSION_MIN));
       }
 
       // Each UI kind follows the same pattern: ask the hook for a list, and only when it returns a
@@ -262,6 +262,8 @@ namespace SOLROTIA.Common.Solex
       Sx.PopupMenu.Remove();
       Sx.Menu.Remove();
       Sx.Toolbar.Remove();
+      Sx.FileOpenMenu.Remove();
+      Sx.FileSaveMenu.Remove();
       this.Solex.Shutdown();
 
       // Repeated collect and finalize passes let finalizers run that release COM wrappers, which

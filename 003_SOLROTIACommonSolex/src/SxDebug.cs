@@ -41,12 +41,6 @@ namespace SOLROTIA.Common.Solex
         #region ' Constructors...
 
         /// <summary>
-        /// Not read or written anywhere in this class; the WriteToArrayList output uses the
-        /// logger's own target.
-        /// </summary>
-        public ArrayList TargetArrayList;
-
-        /// <summary>
         /// Default constructor
         /// </summary>
         public SxDebug()
@@ -401,6 +395,25 @@ namespace SOLROTIA.Common.Solex
         }
 
         /// <summary>
+        /// Sets the target array list object
+        /// </summary>
+        public ArrayList TargetArrayList
+        {
+            get
+            {
+                if (mDebugObjSingleton == null) return null;
+                return mDebugObjSingleton.TargetArrayList;
+            }
+            set
+            {
+                if (mDebugObjSingleton != null)
+                {
+                    mDebugObjSingleton.TargetArrayList = value;
+                }
+            }
+        }
+
+        /// <summary>
         /// Sets the target string collection object
         /// </summary>
         public StringCollection TargetStringCollection
@@ -488,9 +501,7 @@ namespace SOLROTIA.Common.Solex
         {
             if (mDebugObjSingleton != null)
             {
-                // Debug messages are written through LogWarn, so they appear at warning severity
-                // and have no separate debug level.
-                mDebugObjSingleton.LogWarn(CurrentMethod, Message);
+                mDebugObjSingleton.LogDebug(CurrentMethod, Message);
             }
         }
 
@@ -503,8 +514,7 @@ namespace SOLROTIA.Common.Solex
         {
             if (mDebugObjSingleton != null)
             {
-                // Same mapping as the MethodBase overload: debug text is logged as a warning.
-                mDebugObjSingleton.LogWarn(MethodName, Message);
+                mDebugObjSingleton.LogDebug(MethodName, Message);
             }
         }
 

@@ -588,9 +588,9 @@ namespace SOLROTIA.Common.Solex
 
             if (!String.IsNullOrEmpty(pathName))
             {
-                // A saved path with no backslash leaves the title empty. Otherwise the extension
-                // is removed: "C:\\a\\Box.SLDPRT" becomes "Box".
-                if (pathName.LastIndexOf("\\") > -1)
+                // A saved path with no directory separator leaves the title empty. Otherwise the
+                // extension is removed: "C:\\a\\Box.SLDPRT" becomes "Box".
+                if (pathName.LastIndexOf(Path.DirectorySeparatorChar) > -1)
                 {
                     title = Path.GetFileName(pathName);
                 }

@@ -721,13 +721,9 @@ namespace SOLROTIA.Common.Solex
             return 0;
         }
 
-        /// <summary>
-        /// Callbacks receive the values in the order packed here, not necessarily the order of the
-        /// parameter list.
-        /// </summary>
         private int Drawing_DeleteCustomPropertyNotify(string propname, string configuration, string value, int valuetype)
         {
-            OnDocEventCallback(SxEventMgrDocTypeEnum.Drawing, SxEventMgrDocActionTypeEnum.DrawingDeleteCustomPropertyNotify, new object[] { propname, configuration, value, valuetype, valuetype });
+            OnDocEventCallback(SxEventMgrDocTypeEnum.Drawing, SxEventMgrDocActionTypeEnum.DrawingDeleteCustomPropertyNotify, new object[] { propname, configuration, value, valuetype });
             return 0;
         }
 
@@ -1208,13 +1204,9 @@ namespace SOLROTIA.Common.Solex
             return 0;
         }
 
-        /// <summary>
-        /// Callbacks receive the events in the packed order set here, whatever the handler name
-        /// says.
-        /// </summary>
         private int Assembly_CloseDesignTableNotify(object designtable)
         {
-            OnDocEventCallback(SxEventMgrDocTypeEnum.Assembly, SxEventMgrDocActionTypeEnum.AssemblyBeginInContextEditNotify,
+            OnDocEventCallback(SxEventMgrDocTypeEnum.Assembly, SxEventMgrDocActionTypeEnum.AssemblyCloseDesignTableNotify,
                 new[] { designtable });
             return 0;
         }
@@ -1301,14 +1293,11 @@ namespace SOLROTIA.Common.Solex
             return 0;
         }
 
-        /// <summary>
-        /// Callbacks read the array by index, so they depend on the order and length packed here.
-        /// </summary>
         private int Assembly_AddCustomPropertyNotify(string propname, string configuration, string value, int valuetype)
         {
             OnDocEventCallback(SxEventMgrDocTypeEnum.Assembly,
                 SxEventMgrDocActionTypeEnum.AssemblyAddCustomPropertyNotify,
-                new object[] { configuration, value, valuetype });
+                new object[] { propname, configuration, value, valuetype });
             return 0;
         }
         private int Assembly_ActiveViewChangeNotify()
@@ -1666,26 +1655,18 @@ namespace SOLROTIA.Common.Solex
             return 0;
         }
 
-        /// <summary>
-        /// The event type passed here decides which subscribers run. Subscribers of that type
-        /// receive this array layout.
-        /// </summary>
         private int Part_ConfigurationChangeNotify(string configurationname, object o, int objecttype, int changetype)
         {
             OnDocEventCallback(SxEventMgrDocTypeEnum.Part,
-                SxEventMgrDocActionTypeEnum.PartChangeCustomPropertyNotify,
+                SxEventMgrDocActionTypeEnum.PartConfigurationChangeNotify,
                 new object[] { configurationname, o, objecttype, changetype });
             return 0;
         }
 
-        /// <summary>
-        /// As above, routing follows the enum value given, and the array holds only the design
-        /// table.
-        /// </summary>
         private int Part_CloseDesignTableNotify(object designtable)
         {
             OnDocEventCallback(SxEventMgrDocTypeEnum.Part,
-                SxEventMgrDocActionTypeEnum.PartChangeCustomPropertyNotify, new object[] { designtable });
+                SxEventMgrDocActionTypeEnum.PartCloseDesignTableNotify, new object[] { designtable });
             return 0;
         }
 
@@ -1745,14 +1726,11 @@ namespace SOLROTIA.Common.Solex
             return 0;
         }
 
-        /// <summary>
-        /// The array carries the values listed here, in this order and length.
-        /// </summary>
         private int Part_AddCustomPropertyNotify(string propname, string configuration, string value, int valuetype)
         {
             OnDocEventCallback(SxEventMgrDocTypeEnum.Part,
                 SxEventMgrDocActionTypeEnum.PartAddCustomPropertyNotify,
-                new object[] { propname, configuration, valuetype });
+                new object[] { propname, configuration, value, valuetype });
             return 0;
         }
 

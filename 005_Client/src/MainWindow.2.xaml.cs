@@ -515,8 +515,8 @@ namespace Client
                 App.ProjectFile = strFile;
                 this.Title = App.Title + " - " + strFile + " *";
 
-                // With the webcam enabled the camera is started through webcamTimer; otherwise any
-                // open device is stopped and disposed.
+                // With the webcam enabled the camera is started through resolutionTimer; otherwise
+                // any open device is stopped and disposed.
                 if (chkWebcamEnabled.IsChecked.Value)
                 {
                     resolutionTimer.Start();

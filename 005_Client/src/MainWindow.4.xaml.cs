@@ -427,8 +427,9 @@ namespace Client
         }
 
         /// <summary>
-        /// Creates the four Sublevel tables with identical columns. App.ConnectionProject must
-        /// already be open, otherwise ExecuteNonQuery throws.
+        /// Creates the four Sublevel tables with identical columns, then the tables of
+        /// SQLEntity.createProjectTables (TableInfo, Settings, Buttons, Fields).
+        /// App.ConnectionProject must already be open, otherwise ExecuteNonQuery throws.
         /// </summary>
         private void CreateDatabaseSchema()
         {

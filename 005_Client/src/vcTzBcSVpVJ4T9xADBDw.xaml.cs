@@ -59,6 +59,7 @@ namespace Client
             version.NewRecord = true;
             version.Version = Properties.Resources.PROJECT_VERSION;
             version.Save();
+            version.CloseReader();
             version = null;
         }
 

@@ -1,7 +1,8 @@
 // Stand-in for the CAD host program: given an add-in assembly and a model file, it creates the
-// in-memory host, opens the model, creates the add-in class and connects it, shows the menus and
-// toolbar buttons that the add-in registered (a click asks the enable method, then calls the
-// callback by name), lets the user pick the active configuration, and disconnects on close.
+// in-memory host, opens the model, creates the add-in class, records it under its ProgID and class
+// id and connects it, shows the menus and toolbar buttons that the add-in registered for the
+// document's type (a click asks the enable method, then calls the callback by name), lets the user
+// pick the active configuration, and disconnects on close.
 using System;
 using System.Drawing;
 using System.IO;
@@ -29,6 +30,7 @@ namespace Host
 			var assembly = Assembly.LoadFrom(Path.GetFullPath(args[0]));
 			var addinType = assembly.GetExportedTypes().First(t => !t.IsAbstract && typeof(ISwAddin).IsAssignableFrom(t) && t.GetCustomAttributes(typeof(System.Runtime.InteropServices.ComVisibleAttribute), false).Length > 0);
 			var addin = (ISwAddin)Activator.CreateInstance(addinType);
+			host.AddIns[System.Runtime.InteropServices.Marshal.GenerateProgIdForType(addinType)] = host.AddIns[addinType.GUID.ToString("B")] = addin;
 			var form = ((Frame)host.IFrameObject()).Form;
 			form.Text = "CAD host - " + doc.GetTitle();
 			form.Size = new Size(800, 500);
@@ -72,7 +74,8 @@ namespace Host
 				menu.Items.Add(topItem);
 			}
 			var toolbar = new ToolStrip();
-			foreach (var t in host.Registered("Toolbar"))
+			// A toolbar's document types are template type bits: none 1, part 2, assembly 4, drawing 8.
+			foreach (var t in host.Registered("Toolbar").Where(t => (t.DocType & (1 << doc.GetType())) != 0))
 			{
 				var strip = File.Exists(t.Bitmap ?? "") ? new Bitmap(t.Bitmap) : null;
 				foreach (var r in host.Registered("ToolbarCommand").Where(c => c.Toolbar == t.Toolbar && !string.IsNullOrEmpty(c.Callback)))

@@ -3,19 +3,12 @@
 // documents, and calls the add-in back by method name, as the host does.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 
 namespace SolidWorks.Interop.sldworks
 {
-	/// <summary>Stand-in of the Windows running object table, which Mono on Linux lacks: each host enters itself here.</summary>
-	public static class RunningObjects
-	{
-		public static readonly Dictionary<string, object> Entries = new Dictionary<string, object>();
-	}
-
 	/// <summary>One registration of the add-in with the host (menu, item, toolbar command, popup, file item).</summary>
 	public class Registration
 	{
@@ -47,16 +40,15 @@ namespace SolidWorks.Interop.sldworks
 		private readonly CommandManager _commandManager = new CommandManager();
 		private int _nextToolbar = 1;
 
-		public SldWorks()
-		{
-			RunningObjects.Entries["SolidWorks_PID_" + Process.GetCurrentProcess().Id] = this;
-		}
-
 		public string RevisionNumber() => Revision;
 		public string GetCurrentLanguage() => Language;
 		public Frame IFrameObject() => _frame;
 		public object Frame() => _frame;
-		public void SendMsgToUser(string message) => Messages.Add(message);
+		public void SendMsgToUser(string message)
+		{
+			Messages.Add(message);
+			System.Windows.Forms.MessageBox.Show(message, "CAD host");
+		}
 		public CommandManager GetCommandManager(int cookie) => _commandManager;
 		public bool SetAddinCallbackInfo(int instance, object callback, int cookie)
 		{
@@ -207,7 +199,7 @@ namespace SolidWorks.Interop.sldworks
 			MacrosRun.Add(fileName + "!" + module + "." + procedure);
 			return true;
 		}
-		public readonly Dictionary<string, object> AddIns = new Dictionary<string, object>();
+		public readonly Dictionary<string, object> AddIns = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 		public object GetAddInObject(string progId) => AddIns.TryGetValue(progId, out var o) ? o : null;
 	}
 

@@ -2,7 +2,7 @@
    (System.Native, Hooks.HookManager) calls; Mono on Linux has no such libraries. There are no
    native windows here: a handle is only a number, whose shown/enabled state is kept in a small
    table; no window covers any point, none is in the foreground, no rectangle is known, no
-   message is delivered and no hook can be installed. */
+   message is delivered, no hook can be installed and there is no running object table. */
 #include <string.h>
 #include <stdint.h>
 
@@ -63,3 +63,4 @@ int ShowWindow(HWND h, int cmd)
 void *SetWindowsHookEx(int id, void *proc, void *module, unsigned thread) { (void)id; (void)proc; (void)module; (void)thread; return 0; }
 
 void CoFreeUnusedLibraries(void) { }
+int GetRunningObjectTable(unsigned reserved, void **table) { (void)reserved; *table = 0; return (int)0x80004005; /* E_FAIL */ }

@@ -17,19 +17,24 @@ namespace Tests.FendeZo
 			string input = Path.Combine(dir, "plain.bin"), crypt = Path.Combine(dir, "crypt.bin"), back = Path.Combine(dir, "back.bin");
 			File.WriteAllBytes(input, plain);
 
-			var sec = new ElrevexSec();
-			sec.EncryptFile(input, crypt);
-			sec.DecryptFile(crypt, back);
+			try
+			{
+				var sec = new ElrevexSec();
+				sec.EncryptFile(input, crypt);
+				sec.DecryptFile(crypt, back);
 
-			Assert.NotEqual(plain, File.ReadAllBytes(crypt));
-			Assert.Equal(plain, File.ReadAllBytes(back));
+				Assert.NotEqual(plain, File.ReadAllBytes(crypt));
+				Assert.Equal(plain, File.ReadAllBytes(back));
+			}
+			finally { Directory.Delete(dir, true); }
 		}
 
 		[Fact]
 		public void MissingInputFileIsReported()
 		{
-			string dir = Path.GetTempPath();
-			Assert.Throws<FileNotFoundException>(() => new ElrevexSec().EncryptFile(Path.Combine(dir, Guid.NewGuid() + ".missing"), Path.Combine(dir, Guid.NewGuid() + ".out")));
+			string dir = Path.GetTempPath(), output = Path.Combine(dir, Guid.NewGuid() + ".out");
+			try { Assert.Throws<FileNotFoundException>(() => new ElrevexSec().EncryptFile(Path.Combine(dir, Guid.NewGuid() + ".missing"), output)); }
+			finally { File.Delete(output); }
 		}
 	}
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SOLROTIA.Common.Solex;
 using SolidWorks.Interop.sldworks;
 using Xunit;
@@ -10,14 +9,14 @@ namespace Tests.Solex
 		public class ToolAddin : Addin { }
 
 		[Fact]
-		public void AttachesToTheRunningHostAndReachesItsAddins()
+		public void AttachesToTheHostAndReachesItsAddins()
 		{
 			var host = new SldWorks();
 			var other = new object();
 			host.AddIns["Other.Addin"] = other;
 			var addin = new ToolAddin();
 
-			Assert.Same(host, Addin.InitializeSolexFromRot(addin));
+			Assert.True(Addin.InitializeSolexWithoutAddin(addin, host));
 			Assert.Same(host, Sx.SolidWorks);
 			Assert.Same(addin, addin.Solex.Caller);
 			Assert.Equal(0, Sx.Application.Cookie);
@@ -42,19 +41,8 @@ namespace Tests.Solex
 		[Fact]
 		public void NoRunningHostGivesNull()
 		{
-			var saved = new Dictionary<string, object>(RunningObjects.Entries);
-			try
-			{
-				RunningObjects.Entries.Clear();
-				Assert.Null(Addin.InitializeSolexFromRot(new ToolAddin()));
-				RunningObjects.Entries["SolidWorks_PID_1"] = new object();
-				Assert.Null(Addin.InitializeSolexFromRot(new ToolAddin()));
-			}
-			finally
-			{
-				RunningObjects.Entries.Clear();
-				foreach (var e in saved) RunningObjects.Entries[e.Key] = e.Value;
-			}
+			// The running object table is the operating system's; the Win32 stand-in has none.
+			Assert.Null(Addin.InitializeSolexFromRot(new ToolAddin()));
 			new Sx(null, 0, null).Shutdown();
 			Assert.Null(Addin.GetAddinObject("Other.Addin"));
 		}

@@ -74,7 +74,7 @@ namespace Tests.Solex
 		[Fact]
 		public void DocumentListHoldsEveryOpenDocument()
 		{
-			var part = new PartDoc("Teil1");
+			var part = new PartDoc("Teil1") { PathName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Teil1.sldprt") };
 			var asm = new AssemblyDoc("Asm");
 			Model.Start(part, asm);
 			Assert.Equal(new ModelDoc2[] { part, asm }, Sx.Doc.DocumentList);

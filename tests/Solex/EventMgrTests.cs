@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using SOLROTIA.Common.Solex;
 using SolidWorks.Interop.sldworks;
 using Xunit;
@@ -66,6 +68,24 @@ namespace Tests.Solex
 			doc.ShowConfiguration2("Standard");
 			_host.CloseDoc("Doc1");
 			Assert.Equal(new[] { "config", "destroy 0" }, _seen);
+		}
+
+		/// <summary>The stand-in raises no property or design table events: the test raises the document's own.</summary>
+		[Theory]
+		[InlineData("part", "ConfigurationChangeNotify", SxEventMgrDocActionTypeEnum.PartConfigurationChangeNotify)]
+		[InlineData("part", "CloseDesignTableNotify", SxEventMgrDocActionTypeEnum.PartCloseDesignTableNotify)]
+		[InlineData("assembly", "CloseDesignTableNotify", SxEventMgrDocActionTypeEnum.AssemblyCloseDesignTableNotify)]
+		[InlineData("part", "AddCustomPropertyNotify", SxEventMgrDocActionTypeEnum.PartAddCustomPropertyNotify)]
+		[InlineData("assembly", "AddCustomPropertyNotify", SxEventMgrDocActionTypeEnum.AssemblyAddCustomPropertyNotify)]
+		[InlineData("drawing", "DeleteCustomPropertyNotify", SxEventMgrDocActionTypeEnum.DrawingDeleteCustomPropertyNotify)]
+		public void DocumentEventsReachTheirOwnActionsWithTheirArguments(string kind, string name, SxEventMgrDocActionTypeEnum action)
+		{
+			var doc = _host.Add(kind == "part" ? new PartDoc("Doc1") : kind == "assembly" ? (ModelDoc2)new AssemblyDoc("Doc1") : new DrawingDoc("Doc1"));
+			_mgr.AddDocAction(Record("event"), action, doc);
+			var handler = (Delegate)((object)doc).GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(doc);
+			var args = handler.Method.GetParameters().Select(p => p.ParameterType == typeof(int) ? (object)7 : p.Name).ToArray();
+			handler.DynamicInvoke(args);
+			Assert.Equal(new[] { "event " + string.Join(",", args) }, _seen);
 		}
 
 		[Fact]

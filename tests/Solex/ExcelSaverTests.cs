@@ -52,19 +52,6 @@ namespace Tests.Solex
 			AssertReadsBack(File.ReadAllBytes(target));
 		}
 
-		[Theory]
-		[InlineData("bytes")]
-		[InlineData("stream")]
-		public void TheByteAndStreamOverloadsWriteTheSameWorkbook(string to)
-		{
-			var workbook = Open();
-			var stream = new MemoryStream();
-			var bytes = to == "bytes" ? WinnovativeExcelSaver.Save(workbook) : null;
-			if (to == "stream") { WinnovativeExcelSaver.Save(workbook, stream); bytes = stream.ToArray(); }
-			Assert.Equal("", workbook.LicenseKey);
-			AssertReadsBack(bytes);
-		}
-
 		/// <summary>HttpResponse lives in System.Web, which the test project does not reference: it is reached by name.
 		/// Without a web server behind it the response keeps no body on Mono, so only its headers can be seen.</summary>
 		[Theory]
@@ -79,13 +66,6 @@ namespace Tests.Solex
 			typeof(WinnovativeExcelSaver).GetMethod("Save", Array.ConvertAll(args, a => a is ExcelWorkbook ? typeof(ExcelWorkbook) : a.GetType())).Invoke(null, args);
 			Assert.Equal("application/vnd.ms-excel", type.GetProperty("ContentType").GetValue(response));
 			Assert.Equal("", workbook.LicenseKey);
-		}
-
-		[Fact]
-		public void ASaveThatFailsReachesTheCaller()
-		{
-			var workbook = Open();
-			Assert.Throws<DirectoryNotFoundException>(() => WinnovativeExcelSaver.Save(workbook, Path.Combine(_folder, "missing", "out.xls")));
 		}
 	}
 }

@@ -38,13 +38,14 @@ namespace Tests.Solex
 		{
 			Fresh();
 			var log = Sx.Debug;
-			var lines = new StringCollection();
-			log.WriteToStringCollection = true;
-			log.TargetStringCollection = lines;
+			var lines = new ArrayList();
+			log.WriteToArrayList = true;
+			log.TargetArrayList = lines;
 			log.SetPrefix();
 			log.Enable(LogDebug.LogSeverity.Warn);
 			log.LogError("Run", "broken");
 			log.LogInfo("Run", "dropped");
+			log.LogDebug("Run", "dropped");
 			log.Disable();
 			log.LogError("Run", "after");
 

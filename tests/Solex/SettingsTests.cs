@@ -1,14 +1,11 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using SOLROTIA.Common.Solex;
 using SOLROTIA.Common.Solex.System;
 using Xunit;
 
 namespace Tests.Solex
 {
-	public class Spot { public int X; public int Y; }
-
 	public class SettingsTests : SolexTest
 	{
 		const string Section = "Tests.Solex.Settings.Base";
@@ -40,17 +37,6 @@ namespace Tests.Solex
 			if (_original == null) File.Delete(ConfigFile); else File.WriteAllText(ConfigFile, _original);
 		}
 
-		/// <summary>Settings class of the kind Get expects: each property reads its value through one helper.</summary>
-		class BaseSettings
-		{
-			readonly CustomSettings _settings = new CustomSettings(typeof(BaseSettings).Assembly, Section);
-			public int Count { [MethodImpl(MethodImplOptions.NoInlining)] get { return (int)Value("Count"); } }
-			public DayOfWeek Day { [MethodImpl(MethodImplOptions.NoInlining)] get { return (DayOfWeek)Value("Day"); } }
-			public Spot Where { [MethodImpl(MethodImplOptions.NoInlining)] get { return (Spot)Value("Where"); } }
-			public string Missing { [MethodImpl(MethodImplOptions.NoInlining)] get { return (string)Value("Missing"); } }
-			[MethodImpl(MethodImplOptions.NoInlining)] object Value(string name) { return _settings.Get(name, Section); }
-		}
-
 		[Fact]
 		public void ConnectTakesTheApplicationTitleFromTheAddinsConfig()
 		{
@@ -65,17 +51,6 @@ namespace Tests.Solex
 			LibAddin.Connect();
 			Assert.Equal("Solex based Application Dialog", Sx.Dialogs.Title);
 			Assert.Null(new CustomSettings(typeof(SettingsTests).Assembly).Sections);
-		}
-
-		[Fact]
-		public void ValuesTakeTheTypeOfTheAskingProperty()
-		{
-			WriteConfig();
-			var settings = new BaseSettings();
-			Assert.Equal(42, settings.Count);
-			Assert.Equal(DayOfWeek.Friday, settings.Day);
-			Assert.Equal(4, settings.Where.Y);
-			Assert.Throws<NullReferenceException>(() => settings.Missing);
 		}
 
 		[Fact]

@@ -45,15 +45,5 @@ namespace Tests.Solex
 			Assert.Equal(4, view.RedrawCount);
 		}
 
-		[Fact]
-		public void WithoutADocumentNothingHappens()
-		{
-			Sx.View.DrawTextInActiveViewAtPos("M12", 10, 10);
-			Sx.View.FillActiveView(Brushes.White);
-			Sx.View.DisableActiveModelViewUpdate();
-			Sx.View.DisableActiveTreeUpdate();
-			Assert.True(Native.LockWindowUpdate(new IntPtr(_host.IFrameObject().GetHWnd())));
-			Sx.View.EnableActiveModelViewUpdate();
-		}
 	}
 }

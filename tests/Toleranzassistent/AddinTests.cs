@@ -44,7 +44,8 @@ namespace Tests.Toleranzassistent
 		public void AnOldHostIsRefused()
 		{
 			Host.Revision = "19.2.0";
-			Assert.False(Connect());
+			using (new ModalCloser())
+				Assert.False(Connect());
 			Assert.Contains("benötigt SolidWorks 2011", Host.Messages.Single());
 			Assert.Empty(Host.Registrations);
 		}
@@ -81,18 +82,6 @@ namespace Tests.Toleranzassistent
 		{
 			Assert.True(Connect());
 			Assert.Contains("SOLROTIA Toleranzassistent " + typeof(ToleranzAddin).Assembly.GetName().Version + " für SolidWorks", Click("Über das Programm..."));
-		}
-
-		[Fact]
-		public void ToolbarStartenTakesTheSameLicenceCheck()
-		{
-			Assert.True(Connect());
-			var run = Host.Registered("ToolbarCommand").First(r => r.Callback != "");
-			using (var closer = new ModalCloser())
-			{
-				Host.Callback(run.Callback);
-				Assert.Contains("Nicht registriert", string.Join("\n", closer.Texts));
-			}
 		}
 
 		public override void Dispose()

@@ -37,6 +37,12 @@ namespace SOLROTIA.Common.Solex.System
         [DllImport("ole32.dll")]
         public static extern void CoFreeUnusedLibraries();
 
+        [DllImport("ole32.dll")]
+        public static extern int GetRunningObjectTable(int reserved, out global::System.Runtime.InteropServices.ComTypes.IRunningObjectTable prot);
+
+        [DllImport("ole32.dll")]
+        public static extern int CreateBindCtx(int reserved, out global::System.Runtime.InteropServices.ComTypes.IBindCtx ppbc);
+
         [DllImport("user32.dll")]
         public static extern IntPtr GetForegroundWindow();
 
