@@ -30,10 +30,14 @@ namespace Tests.Solex
 		[Fact]
 		public void ConnectAndDisconnectRunTheHooks()
 		{
-			var host = new SldWorks();
+			var host = new SldWorks { Revision = "21.5.0" };
 			host.Add(new PartDoc("Teil1"));
 			var addin = new RecordingAddin();
-			Assert.True(addin.ConnectToSW(host, 7));
+			using (var closer = new ModalCloser())
+			{
+				Assert.True(addin.ConnectToSW(host, 7));
+				Assert.Contains("21.5.0 is not the supported version 22.0.0", Assert.Single(closer.Texts));
+			}
 			Assert.Equal(new[] { "OnCultureRequest", "OnLoad", "OnBeforeConnect", "OnMenuDialogRequest", "OnToolbarDialogRequest", "OnAfterConnect" }, addin.Hooks.ToArray());
 			Assert.Same(addin, host.CallbackObject);
 			addin.Hooks.Clear();

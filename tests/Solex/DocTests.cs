@@ -80,6 +80,7 @@ namespace Tests.Solex
 			Assert.Equal(new ModelDoc2[] { part, asm }, Sx.Doc.DocumentList);
 			Assert.Equal(new[] { "Teil1", "Asm" }, Sx.Doc.DocumentCollection.Keys);
 			Assert.Same(part, Sx.Doc.Get("Teil1"));
+			Assert.Equal("Teil1", Sx.Doc.GetTitle(part));
 			Assert.False(Sx.Doc.Exists("Teil2"));
 		}
 

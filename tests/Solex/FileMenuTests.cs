@@ -25,8 +25,7 @@ namespace Tests.Solex
 			host.Callback("___SolexFileSaveMenuDialogItemClick0001", "/tmp/teil.pdf");
 			Assert.Equal(new[] { "open /tmp/teil.step", "save /tmp/teil.pdf" }, files.ToArray());
 
-			Assert.True(Sx.FileOpenMenu.Remove());
-			Assert.True(Sx.FileSaveMenu.Remove());
+			Assert.True(Addin.Instance.DisconnectFromSW());
 			Assert.Empty(host.Registrations);
 		}
 
