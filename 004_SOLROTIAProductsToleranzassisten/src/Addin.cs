@@ -215,6 +215,7 @@ namespace SOLROTIA.Products.Toleranzassistent
             var doc = Sx.Doc.ActiveDoc;
             if (doc == null) return;
             var part = Sx.Doc.IsPart(doc);
+            _eventMgr.ClearDocActions();
             _eventMgr.AddDocAction(OnActiveConfigChange, part ? SxEventMgrDocActionTypeEnum.PartActiveConfigChangeNotify : SxEventMgrDocActionTypeEnum.AssemblyActiveConfigChangeNotify, doc);
             _eventMgr.AddDocAction(OnActiveConfigChangePost, part ? SxEventMgrDocActionTypeEnum.PartActiveConfigChangePostNotify : SxEventMgrDocActionTypeEnum.AssemblyActiveConfigChangePostNotify, doc);
         }

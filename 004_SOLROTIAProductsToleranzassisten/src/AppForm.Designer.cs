@@ -892,7 +892,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			this.switchButtonItemCompactMode.OnBackColor = System.Drawing.SystemColors.Control;
 			this.switchButtonItemCompactMode.OnText = "Normal";
 			this.switchButtonItemCompactMode.Tooltip = "Anzeigemodus der Benutzeroberfläcje";
-			this.switchButtonItemCompactMode.Value = settings1.FullUserInterfaceMode;
+			this.switchButtonItemCompactMode.Value = SOLROTIA.Products.Toleranzassistent.Properties.Settings.Default.FullUserInterfaceMode;
 			this.switchButtonItemCompactMode.ValueChanged += new System.EventHandler(this.SwitchButtonItemCompactModeValueChanged);
 			// 
 			// checkBox1

@@ -521,11 +521,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 								acsDimTab[i].Typ = swDimension.GetToleranceType();
 								var dvbMaxTemp = swDimension.Tolerance.GetMaxValue();
 								var dvbMinTemp = swDimension.Tolerance.GetMinValue();
-								// The first placeholder is labelled Min but receives GetMaxValue,
-								// and the second is labelled Max but receives GetMinValue.
-								// Anything that parses this display text must follow the argument
-								// order, not the labels.
-								acsDimTab[i].ValueStringOutputForFriendlyView = string.Format("Min: {0:0.000000000000} Max: {1:0.000000000000}", dvbMaxTemp, dvbMinTemp);
+								acsDimTab[i].ValueStringOutputForFriendlyView = string.Format("Min: {0:0.000000000000} Max: {1:0.000000000000}", dvbMinTemp, dvbMaxTemp);
 								i++;
 								break;
 							case (int)swTolType_e.swTolSYMMETRIC://Wählt beidseitige symmetrische Toleranzen aus
@@ -538,7 +534,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 								// A symmetric tolerance is shown as plus and minus the same value,
 								// so only the maximum is read from the API.
 								var minTemp = -maxTemp;
-								acsDimTab[i].ValueStringOutputForFriendlyView = string.Format("Min: {0:0.000000000000} Max: {1:0.000000000000}", maxTemp, minTemp);
+								acsDimTab[i].ValueStringOutputForFriendlyView = string.Format("Min: {0:0.000000000000} Max: {1:0.000000000000}", minTemp, maxTemp);
 								i++;
 								break;
 							case (int)swTolType_e.swTolMETRIC:
@@ -733,6 +729,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 		{
 			var activeDoc = (IModelDoc2)Doc.ActiveDoc;
 			var activeConfigurationName = Doc.GetActiveConfigurationName();
+			IsRunning = true;
 			foreach (var configName in checkedListBoxConfigsToNormalize.CheckedItems.Cast<string>().ToList())
 			{
 				activeDoc.ShowConfiguration2(configName);
@@ -743,6 +740,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 			}
 			activeDoc.ShowConfiguration2(activeConfigurationName);
 			activeDoc.EditRebuild3();
+			IsRunning = false;
 		}
 
 		// As App.RepairDimensionTolerances does for each dimension of a run.

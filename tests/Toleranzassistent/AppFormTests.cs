@@ -50,8 +50,10 @@ namespace Tests.Toleranzassistent
 			Field<ButtonX>("buttonReadDimensionsIntoList").PerformClick();
 			var rows = Field<ListViewEx>("listViewDimensions").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
 			Assert.Equal("D1@Skizze1@Welle|swTolBILAT|Standard", string.Join("|", rows[0].Split('|').Take(3)));
+			Assert.Contains("Min: -0,000100000000 Max: 0,000200000000", rows[0]);
 			Assert.StartsWith("D2@Skizze1@Welle|swTolFIT|Standard|UA:  OA: g6", rows[1]);
 			Assert.StartsWith("D3@Aufsatz@Welle|swTolSYMMETRIC|Standard", rows[2]);
+			Assert.Contains("Min: -0,000100000000 Max: 0,000100000000", rows[2]);
 			Assert.Equal(3, rows.Length);
 		}
 
@@ -122,15 +124,17 @@ namespace Tests.Toleranzassistent
 		}
 
 		[Fact]
-		public void TheSwitchTogglesCompactMode()
+		public void TheSwitchTogglesCompactModeAndTheModeIsKept()
 		{
+			Setting("FullUserInterfaceMode", false);
 			Show();
+			Assert.False(Setting<bool>("FullUserInterfaceMode"));
 			var tabs = Field<SuperTabControl>("superTabControl1");
+			Field<SwitchButtonItem>("switchButtonItemCompactMode").Value = true;
+			Assert.True(tabs.TabsVisible);
 			Field<SwitchButtonItem>("switchButtonItemCompactMode").Value = false;
 			Assert.False(tabs.TabsVisible);
 			Assert.Equal(0, tabs.SelectedTabIndex);
-			Field<SwitchButtonItem>("switchButtonItemCompactMode").Value = true;
-			Assert.True(tabs.TabsVisible);
 		}
 
 		[Fact]
@@ -215,6 +219,29 @@ namespace Tests.Toleranzassistent
 			var second = Open("type part\nconfig Teil\nconfig Teil_Max\n", "Teil");
 			using (new ModalCloser(DialogResult.No)) second.ShowConfiguration2("Teil_Max");
 			Assert.Equal("Teil", second.Active.Name);
+			using (var closer = new ModalCloser(DialogResult.Yes))
+			{
+				second.ShowConfiguration2("Teil_Max");
+				Assert.Single(closer.Texts);
+			}
+		}
+
+		[Fact]
+		public void NormalizingConfigurationsFromTheFormDoesNotAsk()
+		{
+			Setting("WarnOnConfigChange", true);
+			using (var form = new AppForm())
+			using (var closer = new ModalCloser(DialogResult.No))
+			{
+				form.Show();
+				T Field<T>(string name) => (T)typeof(AppForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				Field<SuperTabControl>("superTabControl1").SelectedTabIndex = 1;
+				Field<CheckedListBox>("checkedListBoxConfigsToNormalize").SetItemChecked(1, true);
+				Field<ButtonX>("buttonNormalizeConfig").PerformClick();
+				Assert.Empty(closer.Texts);
+			}
+			Assert.Equal((int)swTolType_e.swTolNONE, _doc.Dimensions().First().ToleranceIn((Configuration)_doc.GetConfigurationByName("Standard_Min")).Type);
+			Assert.Equal((int)swTolType_e.swTolBILAT, _doc.Dimensions().First().ToleranceIn((Configuration)_doc.GetConfigurationByName("Standard")).Type);
 		}
 
 		public override void Dispose()
