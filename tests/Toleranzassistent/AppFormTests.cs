@@ -37,9 +37,12 @@ namespace Tests.Toleranzassistent
 			Application.DoEvents();
 		}
 
-		private T Field<T>(string name) => (T)typeof(AppForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_form);
+		internal static T Field<T>(AppForm form, string name) => (T)typeof(AppForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		internal static int TolType(ModelDoc2 doc, string name, string config = null) =>
+			doc.Dimensions().First(d => d.Name == name).ToleranceIn(config == null ? doc.Active : (Configuration)doc.GetConfigurationByName(config)).Type;
+		private T Field<T>(string name) => Field<T>(_form, name);
 		private Dimension Dim(string name) => _doc.Dimensions().First(d => d.Name == name);
-		private int TolType(string name, string config = null) => Dim(name).ToleranceIn(config == null ? _doc.Active : (Configuration)_doc.GetConfigurationByName(config)).Type;
+		private int TolType(string name, string config = null) => TolType(_doc, name, config);
 
 		[Fact]
 		public void ReadDimensionsListsTheTolerancedDimensions()
@@ -234,14 +237,13 @@ namespace Tests.Toleranzassistent
 			using (var closer = new ModalCloser(DialogResult.No))
 			{
 				form.Show();
-				T Field<T>(string name) => (T)typeof(AppForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-				Field<SuperTabControl>("superTabControl1").SelectedTabIndex = 1;
-				Field<CheckedListBox>("checkedListBoxConfigsToNormalize").SetItemChecked(1, true);
-				Field<ButtonX>("buttonNormalizeConfig").PerformClick();
+				AppFormTests.Field<SuperTabControl>(form, "superTabControl1").SelectedTabIndex = 1;
+				AppFormTests.Field<CheckedListBox>(form, "checkedListBoxConfigsToNormalize").SetItemChecked(1, true);
+				AppFormTests.Field<ButtonX>(form, "buttonNormalizeConfig").PerformClick();
 				Assert.Empty(closer.Texts);
 			}
-			Assert.Equal((int)swTolType_e.swTolNONE, _doc.Dimensions().First().ToleranceIn((Configuration)_doc.GetConfigurationByName("Standard_Min")).Type);
-			Assert.Equal((int)swTolType_e.swTolBILAT, _doc.Dimensions().First().ToleranceIn((Configuration)_doc.GetConfigurationByName("Standard")).Type);
+			Assert.Equal((int)swTolType_e.swTolNONE, AppFormTests.TolType(_doc, "D1", "Standard_Min"));
+			Assert.Equal((int)swTolType_e.swTolBILAT, AppFormTests.TolType(_doc, "D1", "Standard"));
 		}
 
 		public override void Dispose()
