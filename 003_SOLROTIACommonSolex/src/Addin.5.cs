@@ -43,10 +43,10 @@ namespace SOLROTIA.Common.Solex {
                     // sets the type slot to null or to a non-Type, t becomes null and registration
                     // stops at the GUID check below.
                     t = args[0] as Type;
-                    // ToString() throws if the hook leaves the title slot null. The slot starts as
+                    // A title slot left null becomes an empty string. The slot starts as
                     // Title, which has no initializer, so it is null unless the hook fills it.
-                    Title = args[1].ToString();
-                    Description = args[2].ToString();
+                    Title = Convert.ToString(args[1]);
+                    Description = Convert.ToString(args[2]);
                 } else {
                     Sx.Dialogs.ShowError("Could not auto-register addin. Missing \"OnComRegister\" event hook!\n\nWhen using the AutoRegister attribute, please make sure that OnComRegister and OnComUnregister callbacks are implemented in your Addin.");
                     return;
