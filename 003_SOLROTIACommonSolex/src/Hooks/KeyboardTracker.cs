@@ -140,8 +140,8 @@ namespace SOLROTIA.Common.Solex.Hooks
         }
 
         /// <summary>
-        /// The tracked key's char is upper-cased and compared with the raw char, so lowercase input
-        /// from KeyPress matches only where the raw char is already uppercase.
+        /// The tracked key's char is upper-cased and compared with the given char, which KeyPress
+        /// upper-cases too, so lowercase input matches.
         /// </summary>
         private bool IsKeyPressed(KeyboardTrackerItem key, char keyPressedChar)
         {
@@ -171,7 +171,7 @@ namespace SOLROTIA.Common.Solex.Hooks
             {
                 foreach (var key in TrackableKeys)
                 {
-                    if (IsKeyPressed(key, e.KeyChar) && _KeyPress != null) 
+                    if (IsKeyPressed(key, Char.ToUpper(e.KeyChar)) && _KeyPress != null) 
                     {
                         _KeyPress(key, ref handled);
                     }
@@ -189,13 +189,12 @@ namespace SOLROTIA.Common.Solex.Hooks
             _isCtrlDown = (e.KeyValue == 162) || _isCtrlDown;
             
             // Bugfix: pressing just control or shift
-            _currentKey.Key = !(_isCtrlDown || _isShiftDown) ? (global::System.Windows.Forms.Keys)e.KeyValue : _currentKey.Key;
+            _currentKey.Key = !(e.KeyValue == 160 || e.KeyValue == 162) ? (global::System.Windows.Forms.Keys)e.KeyValue : _currentKey.Key;
 
             // Bugfix: control/shift not reset
-            _currentKey.Control = _isCtrlDown ? _isCtrlDown : _currentKey.Control;
-            // Both modifier flags only ever get set to true here and are never cleared on the
-            // shared item, so after one Shift press it reports Shift until a new item replaces it.
-            _currentKey.Shift = (_isShiftDown) ? _isShiftDown : _currentKey.Shift;
+            _currentKey.Control = _isCtrlDown;
+            // Both modifier flags on the shared item follow the current modifier state.
+            _currentKey.Shift = _isShiftDown;
            
             bool handled = false;
 
@@ -215,9 +214,6 @@ namespace SOLROTIA.Common.Solex.Hooks
 
         private void OnHookManagerKeyUp(global::System.Windows.Forms.KeyEventArgs e)
         {
-            // Any key up clears both modifiers, even when a non-modifier key is the one released.
-            _isShiftDown = false;
-            _isCtrlDown = false;
             bool handled = false;
 
             if (_KeyUp != null) 
@@ -242,6 +238,10 @@ namespace SOLROTIA.Common.Solex.Hooks
                     }
                 }
             }
+
+            // Any key up clears both modifiers, even when a non-modifier key is the one released.
+            _isShiftDown = false;
+            _isCtrlDown = false;
         
             e.Handled = handled;
         }
