@@ -104,8 +104,17 @@ namespace SOLROTIA.Common.Solex
 
         public bool Is64Bit()
         {
-            ISwHtmlInterface swHtmlInterface = Activator.CreateInstance(typeof(ISwHtmlInterface)) as ISwHtmlInterface;
-            bool isEnabled = false;
+            ISwHtmlInterface swHtmlInterface = null;
+            try
+            {
+                swHtmlInterface = Activator.CreateInstance(typeof(ISwHtmlInterface)) as ISwHtmlInterface;
+            }
+            catch (Exception)
+            {
+            }
+
+            // An add-in runs inside the host process, so the process bitness matches the host's.
+            bool isEnabled = IntPtr.Size == 8;
 
             if (swHtmlInterface != null)
             {
