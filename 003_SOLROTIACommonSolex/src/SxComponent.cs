@@ -34,7 +34,7 @@ namespace SOLROTIA.Common.Solex
                 var swRootComp = swConfig.GetRootComponent3(false);
                 // A configuration of a document that is not an assembly may have no root
                 // component.
-                object[] vComponents = (object[])swRootComp.GetChildren();
+                object[] vComponents = swRootComp != null ? (object[])swRootComp.GetChildren() : new object[0];
 
                 foreach (var component in vComponents)
                 {
@@ -289,7 +289,7 @@ namespace SOLROTIA.Common.Solex
         public bool Select(sw.ModelDoc2 targetDoc, sw.Component2 component, bool append, int mark)
         {
             return component != null && targetDoc != null &&
-                targetDoc.Extension.SelectByID2(GetQualifiedName(component),
+                targetDoc.Extension.SelectByID2(GetQualifiedName(component, Sx.Doc.GetTitle(targetDoc)),
                 "COMPONENT", 0, 0, 0, append, mark, null, 0);
         }
 
@@ -345,14 +345,20 @@ namespace SOLROTIA.Common.Solex
 
         public bool Deselect(sw.ModelDoc2 targetDoc, sw.Component2 component)
         {
-            // The selection is removed from the active document.
-            return component != null && Sx.Doc.ActiveDoc.DeSelectByID(GetQualifiedName(component),
+            // The selection is removed from the target document.
+            return component != null && targetDoc != null && targetDoc.DeSelectByID(
+                GetQualifiedName(component, Sx.Doc.GetTitle(targetDoc)),
                 "COMPONENT", 0, 0, 0);
         }
 
         #endregion
 
         public string GetQualifiedName(sw.Component2 component)
+        {
+            return component != null ? GetQualifiedName(component, Sx.Doc.GetTitle()) : "";
+        }
+
+        private string GetQualifiedName(sw.Component2 component, string docTitle)
         {
             if (component != null)
             {
@@ -367,7 +373,7 @@ namespace SOLROTIA.Common.Solex
                 }
 
                 // The document title is used here without its extension.
-                strQualifiedName += Path.GetFileNameWithoutExtension(Sx.Doc.GetTitle());
+                strQualifiedName += Path.GetFileNameWithoutExtension(docTitle);
                 return strQualifiedName;
             }
 
@@ -412,6 +418,8 @@ namespace SOLROTIA.Common.Solex
 
                     swComp = (sw.Component2)baseModelDoc.AddComponent4(
                         Path.GetFileNameWithoutExtension(componentFile), "", posX, posY, posZ);
+
+                    Sx.SolidWorks.DocumentVisible(true, (int)swConst.swDocumentTypes_e.swDocPART);
 
                     if (swComp == null)
                     {
