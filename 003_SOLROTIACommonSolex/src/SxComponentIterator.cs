@@ -63,9 +63,11 @@ namespace SOLROTIA.Common.Solex
         /// </param>
         private void TraverseComponent(Component2 component, int level)
         {
-            // The cast yields null when there are no children, and foreach over null throws;
+            // The cast yields null when there are no children, so that case returns early;
             // suppressed or lightweight children may also come back null.
-            foreach( var varChild in component.GetChildren() as object[] )
+            var children = component.GetChildren() as object[];
+            if( children == null ) return;
+            foreach( var varChild in children )
             {
                 var childComponent = varChild as Component2;
                 if (CurrentComponent != null) CurrentComponent(childComponent, childComponent.ReferencedConfiguration, level);
