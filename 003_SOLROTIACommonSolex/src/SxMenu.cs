@@ -604,6 +604,7 @@ namespace SOLROTIA.Common.Solex
         public bool AddItem(string text, bool selected, bool enabled, bool isSeparator)
         {
             var item = new SxMenuDialogItem(this, text, selected, enabled);
+            item.IsSeparator = isSeparator;
             item.Owner = this;
             return this.AddItem(item);
         }
