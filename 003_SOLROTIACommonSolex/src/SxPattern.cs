@@ -29,12 +29,22 @@ namespace SOLROTIA.Common.Solex
                     {
                         var data = patternFeature.GetDefinition() as LocalLinearPatternFeatureData;
                         if (data != null) seeds = data.SeedComponentArray as object[];
+                        else
+                        {
+                            var linearData = patternFeature.GetDefinition() as LinearPatternFeatureData;
+                            if (linearData != null) seeds = linearData.PatternFeatureArray as object[];
+                        }
                         break;
                     }
                 case PatternTypeEnum.LocalCircularPattern:
                     {
                         var data = patternFeature.GetDefinition() as LocalCircularPatternFeatureData;
                         if (data != null) seeds = data.SeedComponentArray as object[];
+                        else
+                        {
+                            var circularData = patternFeature.GetDefinition() as CircularPatternFeatureData;
+                            if (circularData != null) seeds = circularData.PatternFeatureArray as object[];
+                        }
                         break;
                     }
                 case PatternTypeEnum.DerivedLinearPattern:
@@ -145,8 +155,8 @@ namespace SOLROTIA.Common.Solex
                 if (definition is MirrorPatternFeatureData) return PatternTypeEnum.MirrorPattern;
                 if (definition is SketchPatternFeatureData) return PatternTypeEnum.SketchPattern;
                 // Plain circular and linear patterns are reported as local, so
-                // GetSeedFeaturesFromPattern accepts them, but their data casts then fail and the
-                // seed list comes back empty.
+                // GetSeedFeaturesFromPattern accepts them and reads their seeds from the pattern
+                // feature array.
                 if (definition is CircularPatternFeatureData) return PatternTypeEnum.LocalCircularPattern;
                 if (definition is LinearPatternFeatureData) return PatternTypeEnum.LocalLinearPattern;
             }

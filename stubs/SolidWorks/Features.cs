@@ -350,8 +350,8 @@ namespace SolidWorks.Interop.sldworks
 	public partial class LocalLinearPatternFeatureData { public object SeedComponentArray { get; set; } }
 	public partial class LocalCircularPatternFeatureData { public object SeedComponentArray { get; set; } }
 	public partial class DerivedPatternFeatureData { public object SeedComponentArray { get; set; } }
-	public partial class LinearPatternFeatureData { }
-	public partial class CircularPatternFeatureData { }
+	public partial class LinearPatternFeatureData { public object PatternFeatureArray { get; set; } }
+	public partial class CircularPatternFeatureData { public object PatternFeatureArray { get; set; } }
 	public partial class MirrorPatternFeatureData { }
 	public partial class SketchPatternFeatureData { }
 }
