@@ -172,7 +172,7 @@ namespace SOLROTIA.Common.Solex
         public SxPopupMenuDialogItem(string text, List<Enums.swSelectType_e> specificSelections)
             : this(text)
         {
-            this.SpecificSelections = specificSelections;
+            this.SpecificSelections = specificSelections ?? new List<Enums.swSelectType_e>();
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace SOLROTIA.Common.Solex
         {
             this.Parent = parent;
 
-            this.SpecificSelections = specificSelections;
+            this.SpecificSelections = specificSelections ?? new List<Enums.swSelectType_e>();
 
             if (parent != null)
             {
@@ -275,13 +275,16 @@ namespace SOLROTIA.Common.Solex
             this.VisibleInParts = visibleInParts;
             this.VisibleInSDM = visibleInSDM;
 
-            // A null or empty selection list only shows a warning. SpecificSelections stays unset,
-            // or keeps the parent's list when a chained constructor sets it afterwards. Create and
-            // Remove iterate it without a null check.
+            // A null or empty selection list shows a warning and leaves SpecificSelections empty,
+            // unless a chained constructor sets it afterwards, for example to the parent's list.
+            // Create and Remove then register nothing for the item.
             if (specificSelections != null && specificSelections.Count > 0)
                 this.SpecificSelections = specificSelections;
             else
+            {
+                this.SpecificSelections = new List<Enums.swSelectType_e>();
                 Sx.Dialogs.ShowWarning(string.Format(Base.WarningMissingSpecificSelectionsInPopupMenuDialogItem, this.Text));
+            }
 
             // An empty or null text falls back to the generated Name, and the status text defaults
             // to the same string.
