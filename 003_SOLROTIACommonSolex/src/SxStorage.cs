@@ -24,7 +24,10 @@ namespace SOLROTIA.Common.Solex
             Document = doc;
 
             if(Document != null)
+            {
                 WireUpEventHandlers();
+                OnDocumentChanged(null);
+            }
         }
 
         private void WireUpEventHandlers()
