@@ -256,8 +256,8 @@ namespace SOLROTIA.Common.Solex
 
                     else
                     {
-                        // An item without SmallIcon adds no small cell, which shifts every later
-                        // small icon one cell left.
+                        // An item without SmallIcon gets a blank small cell, so every later
+                        // small icon stays aligned with its index.
                         if (item.SmallIcon != null)
                         {
                             bitmap = item.SmallIcon;
@@ -265,6 +265,8 @@ namespace SOLROTIA.Common.Solex
                                 bitmap = GDI.ResizeBitmap(bitmap, new Size(16, 16), false, PixelFormat.Undefined);
                             smallIconBitmaps.Add(bitmap);
                         }
+                        else
+                            smallIconBitmaps.Add(new Bitmap(16, 16, PixelFormat.Format8bppIndexed));
 
                         if (item.LargeIcon != null)
                         {
@@ -280,6 +282,8 @@ namespace SOLROTIA.Common.Solex
                                 bitmap = GDI.ResizeBitmap(bitmap, new Size(16, 16), false, PixelFormat.Undefined);
                             bigIconBitmaps.Add(bitmap);
                         }
+                        else
+                            bigIconBitmaps.Add(new Bitmap(24, 24, PixelFormat.Format8bppIndexed));
                     }
                 }
 
