@@ -18,9 +18,10 @@ namespace SOLROTIA.Common.Solex
         public void DrawTextInActiveViewAtMouse(string text)
         {
             // The window rectangle is in screen coordinates, so subtracting its corner from the
-            // screen mouse position gives a point relative to the application's main window.
+            // screen mouse position gives a point relative to the active model view's window.
             Native.tagRECT r = new Native.tagRECT();
-            Native.GetWindowRect(Sx.Application.Handle, out r);
+            var view = (IModelView)Sx.Doc.ActiveModelView;
+            Native.GetWindowRect(view != null ? new global::System.IntPtr(view.GetViewHWnd()) : Sx.Application.Handle, out r);
             var mX = Control.MousePosition.X - r.left;
             var mY = Control.MousePosition.Y - r.top;
 
@@ -40,7 +41,9 @@ namespace SOLROTIA.Common.Solex
                 // GetViewHWnd returns the handle as an integer, so it is wrapped in an IntPtr to
                 // compare with and draw on the window.
                 IntPtr handle = new global::System.IntPtr(((IModelView)Sx.Doc.ActiveModelView).GetViewHWnd());
-                IntPtr window = Native.WindowFromPoint(p);
+                Native.tagRECT viewRect = new Native.tagRECT();
+                Native.GetWindowRect(handle, out viewRect);
+                IntPtr window = Native.WindowFromPoint(new Native.Point { x = posX + viewRect.left, y = posY + viewRect.top });
 
                 ((IModelView)Sx.Doc.ActiveModelView).GraphicsRedraw(null);
 
@@ -95,9 +98,9 @@ namespace SOLROTIA.Common.Solex
                 var gr = global::System.Drawing.Graphics.FromHwnd(handle);
 
                 // The rectangle is in screen coordinates but the Graphics draws in the view's own
-                // coordinates, so its width and height give the fill size while its left and top
-                // shift where it starts.
-                gr.FillRectangle(fillColor, viewRect.left, viewRect.top, viewRect.right - viewRect.left, viewRect.bottom - viewRect.top);
+                // coordinates, so only its width and height are used, with the fill starting at the
+                // view's own corner.
+                gr.FillRectangle(fillColor, 0, 0, viewRect.right - viewRect.left, viewRect.bottom - viewRect.top);
             }
         }
 
