@@ -235,7 +235,7 @@ namespace SOLROTIA.Common.Solex.System
 
             // Returns null when the XML does not match the type or fails to parse; the reader is
             // always closed.
-            XmlSerializer xmlSerializer = new XmlSerializer(returnType, new[] { returnType });
+            XmlSerializer xmlSerializer = new XmlSerializer(returnType);
 
             XmlReader xmlReader = XmlReader.Create(new StringReader(xml));
 
