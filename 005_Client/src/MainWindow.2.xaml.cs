@@ -369,7 +369,7 @@ namespace Client
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnOpenFolderClick(object o, DevExpress.Xpf.Bars.ItemClickEventArgs s)
         {
-            string txt = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string txt = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             txt += @"\Data";
 
             // A failure to open the folder is silently ignored.
