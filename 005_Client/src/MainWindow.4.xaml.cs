@@ -553,7 +553,7 @@ namespace Client
                 firstTimer.Stop();
                 ApplyWebcamTransform();
                 isBusy = true;
-                OnResolutionChanged(null, null);
+                ApplyResolution(null, null);
                 isBusy = false;
                 // The preview is made visible only once the camera reports frames.
                 webcam.Visibility = Visibility.Visible;
