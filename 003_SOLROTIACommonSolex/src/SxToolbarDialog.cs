@@ -95,12 +95,10 @@ namespace SOLROTIA.Common.Solex
             }
         }
 
-        /// <summary>
-        /// isSeparator is not used here; use AddSeparatorItem for a separator.
-        /// </summary>
         public bool AddItem(string text, bool selected, bool enabled, bool isSeparator)
         {
             SxToolbarDialogItem item = new SxToolbarDialogItem(this, text, selected, enabled);
+            item.IsSeparator = isSeparator;
             item.Owner = this;
             item.Index = Items.Count;
             return AddItem(item);
