@@ -242,7 +242,7 @@ namespace SolidWorks.Interop.sldworks
 		internal string QualifiedName => Parent == null ? Name2 : Name2 + "@" + Parent.QualifiedName;
 		internal IEnumerable<Component2> All() => new[] { this }.Concat(Children.SelectMany(c => c.All()));
 		internal bool Remove(Component2 c) => Children.Remove(c) || Children.Any(x => x.Remove(c));
-		public object GetChildren() => Children.Cast<object>().ToArray();
+		public object GetChildren() => Children.Count == 0 ? null : Children.Cast<object>().ToArray();
 		public Component2 GetParent() => Parent;
 		public int GetSuppression() => Suppression;
 		public int SetSuppression2(int state) { Suppression = state; return 1; }

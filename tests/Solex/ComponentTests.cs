@@ -44,11 +44,15 @@ namespace Tests.Solex
 		public void ComponentsAreFoundFromTheirFeatures()
 		{
 			var asm = Nested();
-			Model.Start(asm, new PartDoc("Teil1"));
+			var part = new PartDoc("Teil1");
+			Model.Start(asm, part);
 			Assert.Same(Model.C(asm, "B-1"), Sx.Component.FromFeature(asm, asm.FeatureByName("B-1")));
 			Assert.Same(Model.C(asm, "N-1"), Sx.Component.FromFeature(asm, new Feature("N-1", "Reference")));
 			Assert.Null(Sx.Component.FromFeature(asm, asm.FeatureByName("Origin")));
 			Assert.Null(Sx.Component.FromFeature(asm, null));
+			Assert.Null(Sx.Component.FromFeature(part, new Feature("B-1", "Reference")));
+			Assert.True(Sx.Component.Select(asm, Model.C(asm, "M-1"), false, -1));
+			Assert.True(Sx.Component.Deselect(asm, Model.C(asm, "M-1")));
 			Assert.Empty(Selection(asm).Objects);
 		}
 

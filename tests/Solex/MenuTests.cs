@@ -97,9 +97,10 @@ namespace Tests.Solex
 			menu.AddItem(sub);
 			sub.SubItems.Add(new SxMenuDialogItem(sub, "STEP"));
 			menu.AddSeparatorItem();
+			menu.AddItem("Trenner", false, true, true);
 			var host = new UiAddin { Menus = new List<SxMenuDialog> { menu } }.Connect();
 
-			Assert.Equal(new[] { "STEP@Export@Werkzeuge|___SolexMenuDialogItemClick0001", "@Werkzeuge|___SolexMenuDialogItemEmpty" },
+			Assert.Equal(new[] { "STEP@Export@Werkzeuge|___SolexMenuDialogItemClick0001", "@Werkzeuge|___SolexMenuDialogItemEmpty", "@Werkzeuge|___SolexMenuDialogItemEmpty" },
 				host.Registered("MenuItem").Select(r => r.Text + "|" + r.Callback).ToArray());
 		}
 

@@ -13,6 +13,8 @@ namespace Tests.Solex
 			{
 				case "LocalLPattern": return new Feature("P", kind) { Definition = new LocalLinearPatternFeatureData { SeedComponentArray = seeds } };
 				case "LocalCirPattern": return new Feature("P", kind) { Definition = new LocalCircularPatternFeatureData { SeedComponentArray = seeds } };
+				case "LPattern": return new Feature("P", kind) { Definition = new LinearPatternFeatureData { PatternFeatureArray = seeds } };
+				case "CirPattern": return new Feature("P", kind) { Definition = new CircularPatternFeatureData { PatternFeatureArray = seeds } };
 				case "MirrorPattern": return new Feature("P", kind) { Definition = new MirrorPatternFeatureData() };
 				case "SketchPattern": return new Feature("P", kind) { Definition = new SketchPatternFeatureData() };
 				case "Extrusion": return new Feature("P", kind);
@@ -23,6 +25,8 @@ namespace Tests.Solex
 		[Theory]
 		[InlineData("LocalLPattern", PatternTypeEnum.LocalLinearPattern, true)]
 		[InlineData("LocalCirPattern", PatternTypeEnum.LocalCircularPattern, true)]
+		[InlineData("LPattern", PatternTypeEnum.LocalLinearPattern, true)]
+		[InlineData("CirPattern", PatternTypeEnum.LocalCircularPattern, true)]
 		[InlineData("DerivedLPattern", PatternTypeEnum.DerivedLinearPattern, true)]
 		[InlineData("DerivedSketchPattern", PatternTypeEnum.DerivedSketchPattern, true)]
 		[InlineData("DerivedCirPattern", PatternTypeEnum.DerivedCircularPattern, true)]

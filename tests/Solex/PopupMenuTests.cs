@@ -48,8 +48,9 @@ namespace Tests.Solex
 			new UiAddin().Connect();
 			using (var closer = new ModalCloser())
 			{
-				new SxPopupMenuDialogItem("Leer", true, true, true, true, true, true, new List<swSelectType_e>());
+				new SxPopupMenuDialogItem("Leer", true, true, true, true, true, true, new List<swSelectType_e>()).Create();
 				Assert.Single(closer.Texts);
+				new SxPopupMenuDialogItem("Leer", (List<swSelectType_e>)null).Create();
 			}
 		}
 	}

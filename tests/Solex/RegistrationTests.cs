@@ -25,6 +25,11 @@ namespace Tests.Solex
 		{
 			public override void OnComRegister(ref Type type, ref string title, ref string description) { type = null; title = "x"; description = "x"; }
 		}
+		[AutoRegister(true), Guid("5E1F0A11-0000-4000-8000-00000000A005")]
+		public class UntitledAddin : Addin
+		{
+			public override void OnComRegister(ref Type type, ref string title, ref string description) { title = null; description = null; }
+		}
 
 		static string AddinKey(Type t) => "SOFTWARE\\SolidWorks\\Addins\\{" + t.GUID + "}";
 		static string StartupKey(Type t) => "Software\\SolidWorks\\AddInsStartup\\{" + t.GUID + "}";
@@ -62,6 +67,7 @@ namespace Tests.Solex
 		[InlineData(typeof(OnDemandAddin), new object[] { 0, "Bei Bedarf", "-", 0 }, 0)]
 		[InlineData(typeof(ManualAddin), new object[] { null, null, null, null }, 0)]
 		[InlineData(typeof(NoTypeAddin), new object[] { null, null, null, null }, 1)]
+		[InlineData(typeof(UntitledAddin), new object[] { 0, null, null, 0 }, 0)]
 		[InlineData(typeof(Addin), new object[] { null, null, null, null }, 0)]
 		public void AttributesAndHookDecideWhatIsWritten(Type type, object[] expected, int errors)
 		{

@@ -51,6 +51,27 @@ namespace Tests.Solex
 		}
 
 		[Fact]
+		public void ItemsWithoutIconsAndSeparatorsByFlagKeepTheirCells()
+		{
+			var bar = new SxToolbarDialog("Leiste");
+			bar.AddItem(new SxToolbarDialogItem("A") { SmallIcon = null, LargeIcon = null });
+			bar.AddItem("Trenner", false, true, true);
+			bar.AddItem(new SxToolbarDialogItem("B") { SmallIcon = UiAddin.Icon(16, Color.Red), LargeIcon = UiAddin.Icon(24, Color.Red) });
+			var host = new UiAddin { Toolbars = new List<SxToolbarDialog> { bar } }.Connect();
+
+			var toolbar = host.Registered("Toolbar").Single();
+			using (var small = new Bitmap(toolbar.Bitmap))
+			using (var large = new Bitmap(toolbar.Hint))
+			{
+				Assert.Equal(new[] { 48, 72 }, new[] { small.Width, large.Width });
+				Assert.Equal(Color.Red.ToArgb(), small.GetPixel(40, 8).ToArgb());
+				Assert.Equal(Color.Red.ToArgb(), large.GetPixel(60, 12).ToArgb());
+			}
+			Assert.Equal(new[] { "0|___SolexToolbarDialogItemClick0001", "1|", "2|___SolexToolbarDialogItemClick0002" },
+				host.Registered("ToolbarCommand").Select(r => r.Index + "|" + r.Callback).ToArray());
+		}
+
+		[Fact]
 		public void ItemIdsRunOnAcrossToolbars()
 		{
 			var bars = new[] { "Eins", "Zwei" }.Select(t => new SxToolbarDialog(t)).ToList();
