@@ -103,12 +103,12 @@ namespace SOLROTIA.Common.Solex {
                 if (t.GetMethod("OnComUnregister") != null) {
                     var constructInfo = t.GetConstructor(global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.FlattenHierarchy, null, new Type[] { }, null);
                     var objAsAddin = constructInfo.Invoke(new object[] { });
-                    var onComRegMethod = t.GetMethod("OnComUnregister");
+                    var onComUnregMethod = t.GetMethod("OnComUnregister");
                     // The hook must take exactly one argument, the type. Anything it assigns back
                     // to that slot replaces t, and a null or non-Type value aborts before any key
                     // is deleted.
                     var args = new object[] { t };
-                    onComRegMethod.Invoke(objAsAddin, args);
+                    onComUnregMethod.Invoke(objAsAddin, args);
 
                     t = args[0] as Type;
                 } else {
@@ -175,10 +175,10 @@ namespace SOLROTIA.Common.Solex {
                 // Any exception raised during lookup or by the handler itself, including the
                 // indexer's own failure for an unknown key, is caught below and shown in an error
                 // dialog instead of propagating into the host application.
-                var map = Sx.Toolbar.ToolbarDialogItemCallbackMap[callbackName];
+                var dialogItem = Sx.Toolbar.ToolbarDialogItemCallbackMap[callbackName];
                 // A null entry means no handler is attached, and the click is ignored.
-                if (map != null)
-                    map.RaiseClick();
+                if (dialogItem != null)
+                    dialogItem.RaiseClick();
             } catch (Exception ex) { Sx.Dialogs.ShowError("ToolbarDialogItemClick::Exception = " + ex.Message); }
         }
 
@@ -189,9 +189,9 @@ namespace SOLROTIA.Common.Solex {
         internal int ToolbarDialogItemValidate(int itemIndex) {
             try {
                 string callbackName = string.Format("Solex_ToolbarDialogItemEventMap{0:0000}", itemIndex);
-                var map = Sx.Toolbar.ToolbarDialogItemCallbackMap[callbackName];
-                if (map != null)
-                    return map.RaiseValidate();
+                var dialogItem = Sx.Toolbar.ToolbarDialogItemCallbackMap[callbackName];
+                if (dialogItem != null)
+                    return dialogItem.RaiseValidate();
             } catch (Exception ex) { Sx.Dialogs.ShowError("ToolbarDialogItemValidate::Exception = " + ex.Message); }
             // The method returns 0 when no handler is found or when lookup or validation throws.
             return 0;

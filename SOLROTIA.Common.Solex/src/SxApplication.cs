@@ -114,13 +114,13 @@ namespace SOLROTIA.Common.Solex
             }
 
             // An add-in runs inside the host process, so the process bitness matches the host's.
-            bool isEnabled = IntPtr.Size == 8;
+            bool is64Bit = IntPtr.Size == 8;
 
             if (swHtmlInterface != null)
             {
                 try
                 {
-                    isEnabled = swHtmlInterface.IsX64() == 1;
+                    is64Bit = swHtmlInterface.IsX64() == 1;
                     Marshal.ReleaseComObject(swHtmlInterface);
                     swHtmlInterface = null;
                     GC.Collect();
@@ -130,7 +130,7 @@ namespace SOLROTIA.Common.Solex
                 }
             }
 
-            return isEnabled;
+            return is64Bit;
         }
 
         public string ExecutablePath()

@@ -70,16 +70,16 @@ namespace SOLROTIA.Common.Solex
         {
             object[] vChildComp=null;
             sw.Component2 swChildComp=null;
-            int nTab = 0;
+            int childIndex = 0;
 
             vChildComp = swComp.GetChildren() as object[];
 
             // GetChildren returns null for leaf components; that ends the recursion.
             if (vChildComp == null) return;
 
-            for (nTab = 0; nTab < vChildComp.Length; nTab++)
+            for (childIndex = 0; childIndex < vChildComp.Length; childIndex++)
             {
-                swChildComp = (sw.Component2)vChildComp[nTab];
+                swChildComp = (sw.Component2)vChildComp[childIndex];
                 Tree.Add(new SxComponentTreeItem(swChildComp, swComp));
                 TraverseComponent(swChildComp, nLevel++);
             }

@@ -458,7 +458,7 @@ namespace SOLROTIA.Common.Solex
         /// Get property value from current selected document.
         /// </summary>
         /// <param name="key">Property key</param>
-        /// <param name="doc">SolidWlModelDoc2</param>
+        /// <param name="doc">ModelDoc2</param>
         /// <param name="configName">Configuration name</param>
         /// <returns>Property value</returns>
         public string GetPropertyValue(string key, ModelDoc2 doc = null, string configName = "")

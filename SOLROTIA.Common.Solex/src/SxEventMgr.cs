@@ -329,23 +329,23 @@ namespace SOLROTIA.Common.Solex
         /// </summary>
         private void OnDocEventCallback(SxEventMgrDocTypeEnum docType, SxEventMgrDocActionTypeEnum type, object args = null)
         {
-            foreach (var docAction in
+            foreach (var docActionList in
                 from kvp in DocActions.ToList()
                 where kvp.Key.Equals(docType)
                 select kvp.Value)
             {
                 // Each entry with a matching type contributes its own callback list, so a delegate
                 // registered on two documents of the same kind runs twice.
-                foreach (var myAction in
-                    from action in docAction.ToList()
+                foreach (var callbacks in
+                    from action in docActionList.ToList()
                     where action.Type.Equals(type)
                     select action.Actions)
                 {
                     // Copies are enumerated, so callbacks may register or remove document
                     // callbacks (e.g. clear them when their document closes) while they run.
-                    foreach (var m in myAction.ToList())
+                    foreach (var callback in callbacks.ToList())
                     {
-                        CallbackMethodInvoker(args, m);
+                        CallbackMethodInvoker(args, callback);
                     }
                 }
             }

@@ -140,13 +140,13 @@ namespace SOLROTIA.Common.Solex
         {
             if( feature != null )
             {
-                string ownerName = feature.Name + "@";
+                string qualifiedName = feature.Name + "@";
                 for( Feature parentFeature = feature.GetOwnerFeature() as Feature; parentFeature != null; parentFeature = parentFeature.GetOwnerFeature() as Feature )
                 {
-                    ownerName += parentFeature.Name + "@";
+                    qualifiedName += parentFeature.Name + "@";
                 }
-                ownerName += global::System.IO.Path.GetFileNameWithoutExtension(Sx.Doc.GetTitle());
-                return ownerName;
+                qualifiedName += global::System.IO.Path.GetFileNameWithoutExtension(Sx.Doc.GetTitle());
+                return qualifiedName;
             }
             return "";
         }

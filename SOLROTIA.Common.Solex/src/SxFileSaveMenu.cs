@@ -134,8 +134,8 @@ namespace SOLROTIA.Common.Solex
         {
             if (_Items != null && _Items.Count > 0)
             {
-                foreach (KeyValuePair<string, SxFileSaveMenuDialogItem> HDI in FileSaveMenuDialogItemCallbackMap)
-                    HDI.Value.Remove();
+                foreach (KeyValuePair<string, SxFileSaveMenuDialogItem> entry in FileSaveMenuDialogItemCallbackMap)
+                    entry.Value.Remove();
 
                 FileSaveMenuDialogItemCallbackMap = new Dictionary<string, SxFileSaveMenuDialogItem>();
                 _Items.Clear();

@@ -424,12 +424,12 @@ namespace SOLROTIA.Common.Solex
             {
                 if (mate.GetMateEntityCount() > 0)
                 {
-                    for (int foo = 0; foo < mate.GetMateEntityCount(); foo++)
+                    for (int entityIndex = 0; entityIndex < mate.GetMateEntityCount(); entityIndex++)
                     {
                         // Entities with no reference component are skipped. The break adds each
                         // mate at most once, even if several of its entities belong to the
                         // component.
-                        if (mate.MateEntity(foo).ReferenceComponent != null && mate.MateEntity(foo).ReferenceComponent.Name2 == component.Name2)
+                        if (mate.MateEntity(entityIndex).ReferenceComponent != null && mate.MateEntity(entityIndex).ReferenceComponent.Name2 == component.Name2)
                         {
                             componentMates.Add(mate);
                             break;

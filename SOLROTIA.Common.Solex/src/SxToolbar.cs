@@ -65,28 +65,28 @@ namespace SOLROTIA.Common.Solex
 
         public bool AddDialog(string title, bool selected, bool enabled)
         {
-            SxToolbarDialog toolD = new SxToolbarDialog(title, selected, enabled);
-            return this.AddDialog(toolD);
+            SxToolbarDialog toolbarDialog = new SxToolbarDialog(title, selected, enabled);
+            return this.AddDialog(toolbarDialog);
         }
 
         public bool AddDialog(string title, bool selected, bool enabled, bool visibleInAssemblies, bool visibleInParts, bool visibleInDrawings, bool visibleInSDM)
         {
-            SxToolbarDialog toolD = new SxToolbarDialog(title, selected, enabled, visibleInAssemblies, visibleInParts, visibleInDrawings, visibleInSDM);
-            return this.AddDialog(toolD);
+            SxToolbarDialog toolbarDialog = new SxToolbarDialog(title, selected, enabled, visibleInAssemblies, visibleInParts, visibleInDrawings, visibleInSDM);
+            return this.AddDialog(toolbarDialog);
         }
 
         public bool AddDialog(string title, bool selected, bool enabled, bool visibleInAssemblies, bool visibleInParts, bool visibleInDrawings, bool visibleInSDM, List<SxToolbarDialogItem> menuItems)
         {
-            SxToolbarDialog menuD = new SxToolbarDialog(title, selected, enabled, visibleInAssemblies, visibleInParts, visibleInDrawings, visibleInSDM);
-            menuD.Items = menuItems;
-            return this.AddDialog(menuD);
+            SxToolbarDialog toolbarDialog = new SxToolbarDialog(title, selected, enabled, visibleInAssemblies, visibleInParts, visibleInDrawings, visibleInSDM);
+            toolbarDialog.Items = menuItems;
+            return this.AddDialog(toolbarDialog);
         }
 
         public bool AddDialog(string title, bool selected, bool enabled, List<SxToolbarDialogItem> menuItems)
         {
-            SxToolbarDialog menuD = new SxToolbarDialog(title, selected, enabled);
-            menuD.Items = menuItems;
-            return this.AddDialog(menuD);
+            SxToolbarDialog toolbarDialog = new SxToolbarDialog(title, selected, enabled);
+            toolbarDialog.Items = menuItems;
+            return this.AddDialog(toolbarDialog);
         }
 
         /// <summary>
@@ -141,8 +141,8 @@ namespace SOLROTIA.Common.Solex
             if (this._Dialogs != null && this._Dialogs.Count > 0)
             {
                 int visibleIn;
-                string smatpPath;
-                string lmatpPath;
+                string smallIconListPath;
+                string largeIconListPath;
                 foreach (SxToolbarDialog dialog in this._Dialogs)
                 {
                     visibleIn = 0;
@@ -152,9 +152,9 @@ namespace SOLROTIA.Common.Solex
                     if (dialog.VisibleInDrawings) visibleIn |= (int)Enums.swDocTemplateTypes_e.swDocTemplateTypeDRAWING;
 
                     SxToolbar.CreateSmallAndLargeIconLists(dialog);
-                    smatpPath = BitmapHandler.Instance.GetFilename(dialog.SmallIconList);
-                    lmatpPath = BitmapHandler.Instance.GetFilename(dialog.LargeIconList);
-                    dialog.Id = Sx.SolidWorks.AddToolbar4(Sx.Application.Cookie, dialog.Title, smatpPath, lmatpPath, 0, visibleIn);
+                    smallIconListPath = BitmapHandler.Instance.GetFilename(dialog.SmallIconList);
+                    largeIconListPath = BitmapHandler.Instance.GetFilename(dialog.LargeIconList);
+                    dialog.Id = Sx.SolidWorks.AddToolbar4(Sx.Application.Cookie, dialog.Title, smallIconListPath, largeIconListPath, 0, visibleIn);
                     this.CreateToolbarItems(dialog);
                 }
                 return true;

@@ -49,17 +49,17 @@ namespace SOLROTIA.Common.Solex.PropertyManager.Controls
         public Group AddGroup(bool checkbox)
         {
             // Every group starts visible and expanded. The checkbox flag is only added on request.
-            swAddGroupBoxOptions_e asgbo = swAddGroupBoxOptions_e.swGroupBoxOptions_Visible | swAddGroupBoxOptions_e.swGroupBoxOptions_Expanded;
+            swAddGroupBoxOptions_e groupBoxOptions = swAddGroupBoxOptions_e.swGroupBoxOptions_Visible | swAddGroupBoxOptions_e.swGroupBoxOptions_Expanded;
             if (checkbox)
             {
-                asgbo |= swAddGroupBoxOptions_e.swGroupBoxOptions_Checkbox;
+                groupBoxOptions |= swAddGroupBoxOptions_e.swGroupBoxOptions_Checkbox;
             }
             // The id is taken from the page before the native group is made, so the native group
             // and its wrapper share one id.
             var id = Page.CreateID();
             // The caption is built from the id, so id 7 gives the caption "Group7". The cast is
             // needed because AddGroupBox returns an untyped object.
-            var group = (PropertyManagerPageGroup)Control.AddGroupBox(id, "Group" + id, (int)asgbo);
+            var group = (PropertyManagerPageGroup)Control.AddGroupBox(id, "Group" + id, (int)groupBoxOptions);
             // The new group gets the same left-align default as this tab, so its controls line up
             // the same way.
             var result = new Group(Page, group, id, _controlFactory.LeftAlignDefault);
@@ -179,8 +179,8 @@ namespace SOLROTIA.Common.Solex.PropertyManager.Controls
         public BitmapButton AddBitmapButton(bool checkable)
         {
             var id = Page.CreateID();
-            var bitmapBitmap = _controlFactory.CreateBitmapButton(id, checkable);
-            var result = new BitmapButton(Page, bitmapBitmap, id);
+            var bitmapButton = _controlFactory.CreateBitmapButton(id, checkable);
+            var result = new BitmapButton(Page, bitmapButton, id);
             Page.AddControl(id, result);
             return result;
         }

@@ -23,9 +23,9 @@ namespace SOLROTIA.Common.Solex.System.Imaging.ImageQuantization
 			for( uint i = 0; i < ncolors; i++ )
 			{
 				// Used as alpha, so every entry is fully opaque.
-				uint shade = 255;
+				uint alpha = 255;
 				uint colorValue = Convert.ToUInt32(( i * 0xff ) / ( ncolors - 1 ));
-				_colors[i] = Color.FromArgb((int)shade, (int)colorValue, (int)colorValue, (int)colorValue );
+				_colors[i] = Color.FromArgb((int)alpha, (int)colorValue, (int)colorValue, (int)colorValue );
 			}
 		}
 
