@@ -369,8 +369,8 @@ namespace SOLROTIA.Common.Solex
 
             if (Application.SolidWorks != null)
             {
-                var minimumVersion = new Version("22.0.0");
-                var maximumVersion = new Version("32.999.999");
+                var minimumVersion = new Version(Config.SWX_REQUIRED_VERSION_MIN);
+                var maximumVersion = new Version(Config.SWX_REQUIRED_VERSION_MAX);
                 string revisionNumber = Application.SolidWorks.RevisionNumber();
                 Version currentVersion = null;
 

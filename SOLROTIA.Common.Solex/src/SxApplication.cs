@@ -80,7 +80,7 @@ namespace SOLROTIA.Common.Solex
                     return solidWorksWindow;
                 }
 
-                return new IntPtr(0);
+                return IntPtr.Zero;
             }
         }
 
@@ -88,7 +88,7 @@ namespace SOLROTIA.Common.Solex
         {
             get
             {
-                if (!this.Handle.Equals(new IntPtr(0)))
+                if (!this.Handle.Equals(IntPtr.Zero))
                 {
                     return new Window(this.Handle);
                 }

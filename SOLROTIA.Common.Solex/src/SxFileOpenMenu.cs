@@ -31,8 +31,8 @@ namespace SOLROTIA.Common.Solex
 
     public SxFileOpenMenu()
     {
-      FileOpenMenuDialogItemClickAndValidateMethodPool = new Stack<KeyValuePair<string, string>>(16);
-      for (int i = 0; i < 16; ++i)
+      FileOpenMenuDialogItemClickAndValidateMethodPool = new Stack<KeyValuePair<string, string>>(System.Constants.FileOpenDialogMaxItems);
+      for (int i = 0; i < System.Constants.FileOpenDialogMaxItems; ++i)
       {
         FileOpenMenuDialogItemClickAndValidateMethodPool.Push(new KeyValuePair<string, string>(String.Format("___SolexFileOpenMenuDialogItemClick{0:0000}", i), String.Format("___SolexFileOpenMenuDialogItemValidate{0:0000}", i)));
       }

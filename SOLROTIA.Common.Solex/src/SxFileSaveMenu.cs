@@ -20,8 +20,8 @@ namespace SOLROTIA.Common.Solex
         {
             // Builds 16 name pairs to match the 16 click stubs; being pushed in order, the last
             // pushed, index 15, is on top.
-            FileSaveMenuDialogItemClickAndValidateMethodPool = new Stack<KeyValuePair<string, string>>(16);
-            for (int i = 0; i < 16; i++)
+            FileSaveMenuDialogItemClickAndValidateMethodPool = new Stack<KeyValuePair<string, string>>(System.Constants.FileSaveDialogMaxItems);
+            for (int i = 0; i < System.Constants.FileSaveDialogMaxItems; i++)
                 FileSaveMenuDialogItemClickAndValidateMethodPool.Push
                 (
                     new KeyValuePair<string, string>

@@ -30,8 +30,8 @@ namespace SOLROTIA.Common.Solex
         {
             // This fills 128 click and validate name pairs numbered 0000 to 0127. The pair
             // numbered 0127 is pushed last, so it sits on top of the stack.
-            this.MenuDialogItemClickAndValidateMethodPool = new Stack<KeyValuePair<string, string>>(128);
-            for (var i = 0; i < 128; i++)
+            this.MenuDialogItemClickAndValidateMethodPool = new Stack<KeyValuePair<string, string>>(System.Constants.MenuDialogMaxItems);
+            for (var i = 0; i < System.Constants.MenuDialogMaxItems; i++)
             {
                 this.MenuDialogItemClickAndValidateMethodPool.Push(new KeyValuePair<string, string>(string.Format("___SolexMenuDialogItemClick{0:0000}", i),
                                                                                                     string.Format("___SolexMenuDialogItemValidate{0:0000}", i)));

@@ -96,8 +96,8 @@ namespace SOLROTIA.Common.Solex
             bool useCommandInProgress,
             bool useFeatureTreeUpdate)
         {
-            // Casting 0 to the enum clears every flag when settings are not wanted.
-            _optimizerMode = useSettings ? PerformanceMode.Settings : (PerformanceMode)0;
+            // None clears every flag when settings are not wanted.
+            _optimizerMode = useSettings ? PerformanceMode.Settings : PerformanceMode.None;
 
             if (useFrameRedraw) _optimizerMode |= PerformanceMode.FrameRedraw;
             if (useFrameEnable) _optimizerMode |= PerformanceMode.FrameEnable;

@@ -20,9 +20,9 @@ namespace SOLROTIA.Common.Solex
         {
             // Each pair is a click name and a validate name with a four-digit index from 0000 to
             // 0127. The 0127 pair is pushed last, so it is popped first.
-            this.PopupMenuDialogItemClickAndValidateMethodPool = new Stack<KeyValuePair<string, string>>(128);
+            this.PopupMenuDialogItemClickAndValidateMethodPool = new Stack<KeyValuePair<string, string>>(System.Constants.PopupDialogMaxItems);
 
-            for (int i = 0; i < 128; i++)
+            for (int i = 0; i < System.Constants.PopupDialogMaxItems; i++)
             {
                 this.PopupMenuDialogItemClickAndValidateMethodPool.Push(new KeyValuePair<string, string>(string.Format("___SolexPopupMenuDialogItemClick{0:0000}", i), string.Format("___SolexPopupMenuDialogItemValidate{0:0000}", i)));
             }

@@ -32,8 +32,8 @@ namespace SOLROTIA.Common.Solex
         public SxToolbar()
         {
             // Pre-builds 128 click and validate name pairs, numbered 0000 to 0127.
-            this.ToolbarDialogItemClickAndValidateMethodPool = new Stack<KeyValuePair<string, string>>(128);
-            for (int i = 0; i < 128; i++)
+            this.ToolbarDialogItemClickAndValidateMethodPool = new Stack<KeyValuePair<string, string>>(Constants.ToolbarDialogMaxItems);
+            for (int i = 0; i < Constants.ToolbarDialogMaxItems; i++)
                 ToolbarDialogItemClickAndValidateMethodPool.Push(new KeyValuePair<string, string>(string.Format("___SolexToolbarDialogItemClick{0:0000}", i),
                     string.Format("___SolexToolbarDialogItemValidate{0:0000}", i)));
 

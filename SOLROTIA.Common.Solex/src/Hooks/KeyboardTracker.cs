@@ -185,11 +185,11 @@ namespace SOLROTIA.Common.Solex.Hooks
         {
             // Only the left-side codes are tested here, so right Shift and right Ctrl never set
             // the flags.
-            _isShiftDown = (e.KeyValue == 160) || _isShiftDown;
-            _isCtrlDown = (e.KeyValue == 162) || _isCtrlDown;
+            _isShiftDown = (e.KeyValue == (int)global::System.Windows.Forms.Keys.LShiftKey) || _isShiftDown;
+            _isCtrlDown = (e.KeyValue == (int)global::System.Windows.Forms.Keys.LControlKey) || _isCtrlDown;
             
             // Bugfix: pressing just control or shift
-            _currentKey.Key = !(e.KeyValue == 160 || e.KeyValue == 162) ? (global::System.Windows.Forms.Keys)e.KeyValue : _currentKey.Key;
+            _currentKey.Key = !(e.KeyValue == (int)global::System.Windows.Forms.Keys.LShiftKey || e.KeyValue == (int)global::System.Windows.Forms.Keys.LControlKey) ? (global::System.Windows.Forms.Keys)e.KeyValue : _currentKey.Key;
 
             // Bugfix: control/shift not reset
             _currentKey.Control = _isCtrlDown;
