@@ -114,8 +114,7 @@ namespace SOLROTIA.Common.Solex
       {
         try
         {
-          CultureInfo cr = new CultureInfo(twoLetterIsoCode);
-          culture = cr;
+          culture = new CultureInfo(twoLetterIsoCode);
           Solex.Culture = culture;
         }
         catch { }

@@ -370,9 +370,7 @@ using SolidWorks.Interop.swdocumentmgr;
 				        global::System.Reflection.ConstructorInfo ci = _GetLanguageClassCtor( section );
 
 				        // get an instance of that class
-				        Object dynClass = ci.Invoke( new Object[] { } );
-
-				        return dynClass;
+				        return ci.Invoke( new Object[] { } );
 			        }
 			        catch
 			        {

@@ -434,7 +434,7 @@ namespace SOLROTIA.Common.Solex
                     try
                     {
                         // Unfix new part
-                        ((sw.AssemblyDoc)baseModelDoc).UnfixComponent();
+                        baseModelDoc.UnfixComponent();
                         ((sw.ModelDoc2)baseModelDoc).ClearSelection2(true);
 
                         Sx.SolidWorks.CloseDoc(subModelDoc.GetTitle());

@@ -58,7 +58,7 @@ namespace SOLROTIA.Common.Solex
 
             var swConfig =
                 ModelDoc.GetActiveConfiguration() as sw.Configuration;
-            var swRootComp = (sw.Component2)
+            var swRootComp =
                 swConfig.GetRootComponent3(true);
 
             Tree.Add(new SxComponentTreeItem(swRootComp, null));

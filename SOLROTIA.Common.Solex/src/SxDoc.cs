@@ -125,10 +125,7 @@ namespace SOLROTIA.Common.Solex
             if (doc == null) return null;
             if (!this.IsAssembly(doc)) return null;
 
-            var feat = this.AsAssemblyDoc(doc).FeatureByName(name) as Feature;
-            if (feat == null) return null;
-
-            return feat;
+            return this.AsAssemblyDoc(doc).FeatureByName(name) as Feature;
         }
 
         /// <summary>

@@ -95,7 +95,7 @@ namespace SOLROTIA.Common.Solex
                         // Any document that is neither a part nor an assembly is treated as a
                         // drawing. The same rule is used wherever a document is classified in this
                         // class.
-                        var docType = (SxEventMgrDocTypeEnum)
+                        var docType =
                         (Sx.Doc.IsPart(doc)
                             ? SxEventMgrDocTypeEnum.Part
                             : Sx.Doc.IsAssembly(doc)
@@ -145,7 +145,7 @@ namespace SOLROTIA.Common.Solex
                         // are treated as the same document.
                         if (action.Value[j].DocTitle.Equals(document.GetTitle()))
                         {
-                            var docType = (SxEventMgrDocTypeEnum)
+                            var docType =
                             (Sx.Doc.IsPart(document)
                                 ? SxEventMgrDocTypeEnum.Part
                                 : Sx.Doc.IsAssembly(document)
@@ -202,7 +202,7 @@ namespace SOLROTIA.Common.Solex
         {
             if (document == null) return;
 
-            var docType = (SxEventMgrDocTypeEnum)
+            var docType =
             (Sx.Doc.IsPart(document)
                 ? SxEventMgrDocTypeEnum.Part
                 : Sx.Doc.IsAssembly(document)
@@ -269,7 +269,7 @@ namespace SOLROTIA.Common.Solex
         {
             if (document == null) return false;
 
-            var docType = (SxEventMgrDocTypeEnum)
+            var docType =
                 (Sx.Doc.IsPart(document)
                     ? SxEventMgrDocTypeEnum.Part
                     : Sx.Doc.IsAssembly(document)

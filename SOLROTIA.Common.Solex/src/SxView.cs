@@ -37,7 +37,6 @@ namespace SOLROTIA.Common.Solex
             // Every drawing method does nothing when no model view is active.
             if (Sx.Doc.ActiveModelView != null)
             {
-                Native.Point p = new Native.Point { x = posX, y = posY };
                 // GetViewHWnd returns the handle as an integer, so it is wrapped in an IntPtr to
                 // compare with and draw on the window.
                 IntPtr handle = new global::System.IntPtr(((IModelView)Sx.Doc.ActiveModelView).GetViewHWnd());
@@ -54,7 +53,7 @@ namespace SOLROTIA.Common.Solex
                     // The view is redrawn first so this text appears on a fresh image rather than
                     // over earlier overlays.
                     var gr = global::System.Drawing.Graphics.FromHwnd(handle);
-                    gr.DrawString(text, new global::System.Drawing.Font("Tahoma", 8), global::System.Drawing.Brushes.Blue, (float)p.x, (float)p.y);
+                    gr.DrawString(text, new global::System.Drawing.Font("Tahoma", 8), global::System.Drawing.Brushes.Blue, (float)posX, (float)posY);
                 }
             }
         }
@@ -109,7 +108,7 @@ namespace SOLROTIA.Common.Solex
         {
             // A zero handle releases whatever window update lock is held, not only the model
             // view's.
-            Native.LockWindowUpdate(new global::System.IntPtr(0));
+            Native.LockWindowUpdate(IntPtr.Zero);
         }
 
         /// <summary>The disable active model view update.</summary>

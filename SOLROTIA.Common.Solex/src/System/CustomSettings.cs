@@ -224,9 +224,7 @@ namespace SOLROTIA.Common.Solex.System
 
         private ExeConfigurationFileMap GetConfigurationFileMap()
         {
-            ExeConfigurationFileMap fileMap = new ExeConfigurationFileMap {ExeConfigFilename = ConfigFile};
-
-            return fileMap;
+            return new ExeConfigurationFileMap {ExeConfigFilename = ConfigFile};
         }
 
         private object TryDeserialize(string xml, Type returnType)
