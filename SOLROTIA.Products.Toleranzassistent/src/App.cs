@@ -21,7 +21,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 
         private ExcelWorkbook _excelWorkbook;
         private string _activeSwxConfigurationName;
-        private string _oleDbDataSource;
+        private string _passTabFilePath;
         private DataSet _passTabXlsDataSet;
         private AppSettings _settings;
 
@@ -73,13 +73,13 @@ namespace SOLROTIA.Products.Toleranzassistent
 
             // Falls back to "PassTab.xls" relative to the working directory when the configured
             // path does not exist.
-            _oleDbDataSource = File.Exists(Settings.Default.PasstabFileLocation)
+            _passTabFilePath = File.Exists(Settings.Default.PasstabFileLocation)
                 ? Settings.Default.PasstabFileLocation
                 : "PassTab.xls"; // Default if Settings are refreshed
 
-            if (!File.Exists(_oleDbDataSource))
+            if (!File.Exists(_passTabFilePath))
             {
-                MessageBox.Show(OwnerWindow, $"Die Datei {_oleDbDataSource} existiert nicht!", "",
+                MessageBox.Show(OwnerWindow, $"Die Datei {_passTabFilePath} existiert nicht!", "",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return false;
@@ -91,7 +91,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 
             // Load ExcelWorkbook
 
-            _excelWorkbook = new ExcelWorkbook(_oleDbDataSource);
+            _excelWorkbook = new ExcelWorkbook(_passTabFilePath);
 
             // Read excel cell range from "Bohrung_A" (cell value in tolerance dimension) into a DataTable,
             // the "useHeaders" parameter is set to true to indicate that the first row in the range
@@ -185,7 +185,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 
                 var cfgName = $"{_activeSwxConfigurationName}_{sConfigAssi}";
                 var description = $"ConfigToAllocate {sConfigAssi}";
-                var alternateNameProvider = $"msAktivConfigName_{sConfigAssi}";
+                var alternateName = $"msAktivConfigName_{sConfigAssi}";
 
                 // The option value is passed to the API as it stands, depending on whether derived
                 // configurations are created.
@@ -223,13 +223,13 @@ namespace SOLROTIA.Products.Toleranzassistent
 
                     if (_settings.CreateDerivedConfigs)
                     {
-                        configurationMgr.AddConfiguration(cfgName, description, alternateNameProvider, swAddConfigState,
+                        configurationMgr.AddConfiguration(cfgName, description, alternateName, swAddConfigState,
                                                           _activeSwxConfigurationName,
                                                           $"Abgeleitete Konfiguration erstellt von SOLROTIA Toleranzassistent für {sConfigAssi}");
                     }
                     else
                     {
-                        modelDoc.AddConfiguration3(cfgName, description, alternateNameProvider, swAddConfigState);
+                        modelDoc.AddConfiguration3(cfgName, description, alternateName, swAddConfigState);
                     }
 
                     modelDoc.ShowConfiguration2(cfgName);
@@ -582,9 +582,9 @@ namespace SOLROTIA.Products.Toleranzassistent
                                 case swTolType_e.swTolFIT:
                                     if (displayDimension.GetType() != (int)swDimensionType_e.swAngularDimension)
                                     {
-                                        var temp = dimension.GetToleranceFitValues();
+                                        var fitValues = dimension.GetToleranceFitValues();
 
-                                        FitTolerance(temp, out var dimTol1, out var dimTol2);
+                                        FitTolerance(fitValues, out var dimTol1, out var dimTol2);
 
                                         // Only fits with exactly one side given (hole only or
                                         // shaft only) are looked up in the fit table; a paired fit
@@ -678,12 +678,12 @@ namespace SOLROTIA.Products.Toleranzassistent
         private void DeactivateDimensionEquationInCurrentConfig(IDimension dimension)
         {
             var swEqMgr = (EquationMgr)Doc.ActiveDoc.GetEquationMgr();
-            var equations = swEqMgr.GetCount();
+            var equationCount = swEqMgr.GetCount();
             // The equation manager refers to a dimension by its name without the "@document" part,
             // in quotes, such as "D1@Sketch1"; a FullName without "@" makes Substring throw.
             var dimensionName = $"\"{dimension.FullName.Substring(0, dimension.FullName.LastIndexOf("@", StringComparison.InvariantCultureIgnoreCase))}\"";
 
-            for (var i = 0; i < equations; i++)
+            for (var i = 0; i < equationCount; i++)
             {
                 if (swEqMgr.get_Equation(i).Contains(dimensionName))
                 {
@@ -700,10 +700,10 @@ namespace SOLROTIA.Products.Toleranzassistent
         private bool IsDimensionFilledByEquation(IDimension dimension)
         {
             var swEqMgr = (EquationMgr)Doc.ActiveDoc.GetEquationMgr();
-            var equations = swEqMgr.GetCount();
+            var equationCount = swEqMgr.GetCount();
             var dimensionName = $"\"{dimension.FullName.Substring(0, dimension.FullName.LastIndexOf("@", StringComparison.InvariantCultureIgnoreCase))}\"";
 
-            for (var i = 0; i < equations; i++)
+            for (var i = 0; i < equationCount; i++)
             {
                 // Only an equation whose left side is this dimension counts as driving it; one
                 // that merely uses it in an expression does not.
@@ -862,7 +862,7 @@ namespace SOLROTIA.Products.Toleranzassistent
         {
             // Functionalität von Excel abfragen
 
-            var sPasstabRow = AddFit(dimtab.TolFeld, "Tol");
+            var sPasstabRow = GetFitPart(dimtab.TolFeld, "Tol");
 
             // Lesen des Bohrung-Tabellenblattes
 
@@ -895,7 +895,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 
             // Excelsheet in ein DataSet laden
 
-            _excelWorkbook = new ExcelWorkbook(_oleDbDataSource);
+            _excelWorkbook = new ExcelWorkbook(_passTabFilePath);
 
             // create a new DataSet instance
             
@@ -1034,7 +1034,7 @@ namespace SOLROTIA.Products.Toleranzassistent
             psDimTol2 = psDimTol.Substring(iSepPos + 1, psDimTol.Length - (iSepPos + 1));
         }
 
-        private string AddFit(string psPass, string typ)
+        private string GetFitPart(string psPass, string typ)
         {
             var toleranceType = "";
             var index = 99;
@@ -1083,7 +1083,7 @@ namespace SOLROTIA.Products.Toleranzassistent
             {
                 var count = rowIndex;
 
-                var sQl = AddFit(dimtab.TolFeld, "Qual");
+                var sQl = GetFitPart(dimtab.TolFeld, "Qual");
 
                 var wert = Convert.ToDouble(_passTabXlsDataSet.Tables[0].Rows[count].ItemArray[Convert.ToInt32(sQl)]);
                 // Each fit-table entry spans two rows: the row matched by CheckRange holds the
@@ -1114,18 +1114,18 @@ namespace SOLROTIA.Products.Toleranzassistent
 
             // Wert aus dem "Von - Bis" Bereich holen
 
-            var new_int = range.IndexOf("-", StringComparison.InvariantCultureIgnoreCase);
+            var dashIndex = range.IndexOf("-", StringComparison.InvariantCultureIgnoreCase);
             // When the range text has no dash, IndexOf gives -1, ssMin stays empty and ssMax
             // becomes the whole text; the else branch then compares against 0 and 0, which never
             // matches, so such a row is skipped.
-            if (new_int > 0)
+            if (dashIndex > 0)
             {
-                ssMin = range.Substring(0, new_int);
+                ssMin = range.Substring(0, dashIndex);
             }
 
-            if (new_int < range.Length)
+            if (dashIndex < range.Length)
             {
-                ssMax = range.Substring(new_int + 1);
+                ssMax = range.Substring(dashIndex + 1);
             }
 
             if (ssMin.Length > 0 && ssMax.Length > 0)
