@@ -33,8 +33,7 @@ namespace FendeZo
 
                 ICryptoTransform encryptor = RMCrypto.CreateEncryptor(RMCrypto.Key, RMCrypto.IV);
 
-                string cryptFile = outputFile;
-                FileStream fsCrypt = new FileStream(cryptFile, FileMode.Create);
+                FileStream fsCrypt = new FileStream(outputFile, FileMode.Create);
 
                 CryptoStream cs = new CryptoStream(fsCrypt,
                     encryptor,
