@@ -767,17 +767,17 @@ namespace SOLROTIA.Products.Toleranzassistent
                 switch (sConfigAssi)
                 {
                     case "Min":
-                        dimensionTolValue = Convert.ToDouble(dimensionTab.RangeMin);
+                        dimensionTolValue = dimensionTab.RangeMin;
                         dimensionTolString = "Min";
                         break;
 
                     case "Max":
-                        dimensionTolValue = Convert.ToDouble(dimensionTab.RangeMax);
+                        dimensionTolValue = dimensionTab.RangeMax;
                         dimensionTolString = "Max";
                         break;
 
                     case "Mitte":
-                        dimensionTolValue = Convert.ToDouble(dimensionTab.RangeMittel);
+                        dimensionTolValue = dimensionTab.RangeMittel;
                         dimensionTolString = "Mid";
                         break;
                 }

@@ -546,8 +546,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 								acsDimTab[i].TolFeld = "<unbekannt>";
 								if (swDimDisplay.GetType() != (int)swDimensionType_e.swAngularDimension)
 								{
-									string tempDimTol = swDimension.GetToleranceFitValues();
-									GetDimensionTabsFitTolerance(tempDimTol, out var dimTol1, out var dimTol2);
+									GetDimensionTabsFitTolerance(swDimension.GetToleranceFitValues(), out var dimTol1, out var dimTol2);
 									// Only when exactly one of the two parts is non-empty is that
 									// part taken as the tolerance class. When both or neither are
 									// filled, TolFeld keeps "<unbekannt>".
@@ -567,8 +566,7 @@ namespace SOLROTIA.Products.Toleranzassistent
 								acsDimTab[i].IsCosmetic = isCosmetic;
 								if (swDimDisplay.GetType() != (int)swDimensionType_e.swAngularDimension)
 								{
-									string tempDimTol = swDimension.GetToleranceFitValues();
-									GetDimensionTabsFitTolerance(tempDimTol, out var dimTol1, out var dimTol2);
+									GetDimensionTabsFitTolerance(swDimension.GetToleranceFitValues(), out var dimTol1, out var dimTol2);
 									acsDimTab[i].ValueStringOutputForFriendlyView = @"UA: " + dimTol1 + @" OA: " + dimTol2;
 								}
 								i++;

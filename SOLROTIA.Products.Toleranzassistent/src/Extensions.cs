@@ -39,9 +39,7 @@ namespace SOLROTIA.Products.Toleranzassistent
         public static string JoinAsString<T>(this IEnumerable<T> input, string seperator)
         {
             // A null element throws NullReferenceException in ToString.
-            var result = input.Select(i => i.ToString()).ToArray();
-
-            return string.Join(seperator, result);
+            return string.Join(seperator, input.Select(i => i.ToString()).ToArray());
         }
 
         public static StringCollection SplitToStringCollection(this string input, string seperator)

@@ -14,8 +14,7 @@ namespace SOLROTIA.Products.Toleranzassistent
         {
             // IntPtr is 8 bytes in a 64-bit process and 4 in a 32-bit one, so this reports the
             // process, not the OS.
-            var s = Marshal.SizeOf(typeof(IntPtr));
-            return s == 8;
+            return Marshal.SizeOf(typeof(IntPtr)) == 8;
         }
 
         public static bool IsNumeric(object expression)
