@@ -396,9 +396,9 @@ namespace Client
                 backPicture = null;
                 // Only the kept bitmaps are cleared here; the images on the canvas keep whatever
                 // source they show.
-                backupImage1 = null;
-                backupImage2 = null;
-                backupImage3 = null;
+                framePicture = null;
+                photoMaskPicture = null;
+                videoMaskPicture = null;
                 captureButtonPicture = null;
                 queryButtonPicture = null;
                 recaptureButtonPicture = null;
@@ -406,7 +406,7 @@ namespace Client
                 saveButtonPicture = null;
                 writeColorButtonPicture = null;
 
-                storedText = "";
+                videoFile = "";
 
 
                 // Stop, Close and then a null Source release the media; a player with no source is
@@ -420,9 +420,9 @@ namespace Client
 
                 // The timer is only stopped, not replaced, so it can be started again for the next
                 // project.
-                if (playbackTimer != null)
+                if (clockTimer != null)
                 {
-                    playbackTimer.Stop();
+                    clockTimer.Stop();
                 }
             }
         }

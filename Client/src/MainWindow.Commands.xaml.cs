@@ -31,9 +31,9 @@ namespace Client
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MainWindow()
         {
-            lastTick = System.DateTime.Now;
+            cameraSwitchTime = System.DateTime.Now;
 
-            storedText = "";
+            videoFile = "";
 
             // Culture is set before the localizers and InitializeComponent, so every number and
             // date formatted or parsed afterwards follows en-US rules whatever the machine's
@@ -291,9 +291,9 @@ namespace Client
                 videoPlayer.Stop();
                 videoPlayer.Close();
             }
-            if (playbackTimer != null)
+            if (clockTimer != null)
             {
-                playbackTimer.Stop();
+                clockTimer.Stop();
             }
 
             imgBack.Source = null;
@@ -347,7 +347,7 @@ namespace Client
 
             if (chkVideoEnabled.IsChecked.Value && videoPlayer.Source != null)
             {
-                string txt = storedText;
+                string txt = videoFile;
                 // The video resumes only if the stored file still exists on disk.
                 if (File.Exists(txt))
                 {
@@ -356,7 +356,7 @@ namespace Client
             }
             if (chkTimeEnabled.IsChecked.Value)
             {
-                playbackTimer.Start();
+                clockTimer.Start();
 
                 lblTime.Visibility = System.Windows.Visibility.Visible;
             }
@@ -434,7 +434,7 @@ namespace Client
                 bScaleSlider.EditValue = "180";
 
                 // LoadSettingsIntoUi must run first. Every check below reads the checkboxes and
-                // backup images it fills.
+                // pictures it fills.
                 LoadSettingsIntoUi();
                 LoadButtonStates();
                 LoadFieldSettings();
@@ -449,8 +449,8 @@ namespace Client
 
                     if (chkFrameEnabled.IsChecked.Value)
                     {
-                        // backupImage1 holds the frame picture read by LoadSettingsIntoUi.
-                        imgPhotoFrame.Source = backupImage1;
+                        // framePicture is read by LoadSettingsIntoUi.
+                        imgPhotoFrame.Source = framePicture;
                         imgPhotoFrame.Visibility = System.Windows.Visibility.Visible;
                         ApplyPhotoFrameOpacity(null, null);
 
@@ -483,10 +483,10 @@ namespace Client
                 if (chkVideoEnabled.IsChecked.Value)
                 {
                     videoPlayer.Visibility = System.Windows.Visibility.Visible;
-                    // If storedText is not an absolute path or URI, this constructor throws. The
+                    // If videoFile is not an absolute path or URI, this constructor throws. The
                     // remaining steps, including setting ProjectFile, are then skipped through the
                     // catch below.
-                    videoPlayer.Source = new Uri(storedText);
+                    videoPlayer.Source = new Uri(videoFile);
                     videoPlayer.Play();
                     ApplyVideoLayout(null, null);
 
@@ -576,13 +576,13 @@ namespace Client
 
             chkFrameEnabled.IsChecked = settings.FrameEnabled;
 
-            backupImage1 = settings.FramePicture;
+            framePicture = settings.FramePicture;
 
             sptFrameOpacity.EditValue = settings.FrameOpacity;
 
             chkPhotoMaskEnabled.IsChecked = settings.PhotoMaskEnabled;
 
-            backupImage2 = settings.PhotoMaskPicture;
+            photoMaskPicture = settings.PhotoMaskPicture;
 
             sptWindowLeft.EditValue = settings.WindowLeft;
             sptWindowTop.EditValue = settings.WindowTop;
@@ -615,11 +615,11 @@ namespace Client
             sptVideoAngle.EditValue = settings.VideoAngle;
             sptVideoOpacity.EditValue = settings.VideoOpacity;
 
-            storedText = settings.VideoFile;
+            videoFile = settings.VideoFile;
 
             chkVideoMaskEnabled.IsChecked = settings.VideoMaskEnabled;
 
-            backupImage3 = settings.VideoMaskPicture;
+            videoMaskPicture = settings.VideoMaskPicture;
 
             chkTimeEnabled.IsChecked = settings.TimeEnabled;
 

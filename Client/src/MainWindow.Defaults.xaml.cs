@@ -33,23 +33,23 @@ namespace Client
             // The clock label is hidden to match the clock option being off further down.
             lblTime.Visibility = Visibility.Hidden;
 
-            // Cached pictures for the background, the three backups and the six buttons are
+            // Cached pictures for the background, the frame and mask pictures and the six buttons are
             // dropped. Nothing loaded before the reset is reused afterwards.
             backPicture = null;
-            backupImage1 = null;
-            backupImage2 = null;
-            backupImage3 = null;
+            framePicture = null;
+            photoMaskPicture = null;
+            videoMaskPicture = null;
             captureButtonPicture = null;
             queryButtonPicture = null;
             recaptureButtonPicture = null;
             rewriteButtonPicture = null;
             saveButtonPicture = null;
             writeColorButtonPicture = null;
-            storedText = "";
+            videoFile = "";
             // The timer may never have been created, hence the null check. It is only stopped, not
             // released, so the field keeps the same instance afterwards.
-            if (playbackTimer != null)
-                playbackTimer.Stop();
+            if (clockTimer != null)
+                clockTimer.Stop();
 
             // webcam
 

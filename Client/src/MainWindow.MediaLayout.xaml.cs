@@ -36,7 +36,7 @@ namespace Client
                 {
                     // The frame source is restored from the chosen frame image. If that image was
                     // cleared, the frame shows nothing.
-                    imgPhotoFrame.Source = backupImage1;
+                    imgPhotoFrame.Source = framePicture;
                     imgPhotoFrame.Visibility = Visibility.Visible;
                     ApplyPhotoFrameOpacity(null, null);
                 }
@@ -101,7 +101,7 @@ namespace Client
         {
             // Masks are applied only once a shape image has been chosen. Otherwise both the webcam
             // and frame masks are removed, even when the box is checked.
-            if (chkPhotoMaskEnabled.IsChecked == true && backupImage2 != null)
+            if (chkPhotoMaskEnabled.IsChecked == true && photoMaskPicture != null)
             {
                 ApplyWebcamMask();
 
@@ -131,7 +131,7 @@ namespace Client
             objDialog.Filter = "Images files (*.jpg, *.jpeg,*.gif, *.png)|*.jpg;*.jpeg;*.gif;*.png";
             if (objDialog.ShowDialog() == false) return;
 
-            backupImage2 = new BitmapImage(new Uri(objDialog.FileName));
+            photoMaskPicture = new BitmapImage(new Uri(objDialog.FileName));
             ApplyWebcamMask();
             ApplyPhotoFrameMask();
 
@@ -144,7 +144,7 @@ namespace Client
         //对摄像机控件摄像头进行Opacity设置
         private void ApplyWebcamMask()
         {
-            if (backupImage2 == null) return;
+            if (photoMaskPicture == null) return;
 
             // The mask is flipped here because the webcam's RenderTransform flips the element
             // together with its OpacityMask. Pre-flipping cancels that, so the shape shows upright
@@ -153,7 +153,7 @@ namespace Client
 
             TransformedBitmap tb = new TransformedBitmap();
             tb.BeginInit();
-            tb.Source = backupImage2;
+            tb.Source = photoMaskPicture;
             tb.Transform = tg;
             tb.EndInit();
 
@@ -242,13 +242,13 @@ namespace Client
             // label is hidden.
             if (chkTimeEnabled.IsChecked.Value == true)
             {
-                playbackTimer.Start();
+                clockTimer.Start();
                 lblTime.Visibility = Visibility.Visible;
             }
             else
             {
                 lblTime.Visibility = Visibility.Hidden;
-                playbackTimer.Stop();
+                clockTimer.Stop();
             }
             if (isBusy) return;
             isDirty = true;
@@ -355,7 +355,7 @@ namespace Client
         //时间显示
         private void OnClockTick(object sender, EventArgs e)
         {
-            if (playbackTimer == null) return;
+            if (clockTimer == null) return;
             // cmbTimeFormat holds a DateTime format string. For example, "HH:mm:ss" shows
             // 14:05:09.
             lblTime.Text = DateTime.Now.ToString(cmbTimeFormat.Text);
@@ -371,8 +371,8 @@ namespace Client
             objDialog.Filter = "Images files (*.jpg, *.jpeg,*.gif, *.png)|*.jpg;*.jpeg;*.gif;*.png";
             if (objDialog.ShowDialog() == false) return;
 
-            backupImage1 = new BitmapImage(new Uri(objDialog.FileName));
-            imgPhotoFrame.Source = backupImage1;
+            framePicture = new BitmapImage(new Uri(objDialog.FileName));
+            imgPhotoFrame.Source = framePicture;
 
             ApplyPhotoFrameMask();
             isDirty = true;
@@ -381,9 +381,9 @@ namespace Client
         //用拍照形状图片对光照边进行形状设置
         private void ApplyPhotoFrameMask()
         {
-            if (backupImage2 == null) return;
+            if (photoMaskPicture == null) return;
             // The frame is only rotated, never flipped, so the same mask image is used as is.
-            var imgbrush = new ImageBrush(backupImage2);
+            var imgbrush = new ImageBrush(photoMaskPicture);
             imgbrush.Stretch = Stretch.Fill;
             imgPhotoFrame.OpacityMask = imgbrush;
         }
@@ -393,7 +393,7 @@ namespace Client
         private void ClearPhotoFrame(object sender, RoutedEventArgs e)
         {
             // Clearing the frame image also means re-enabling the webcam later shows no frame.
-            backupImage1 = null;
+            framePicture = null;
             imgPhotoFrame.Source = null;
             isDirty = true;
         }
@@ -431,7 +431,7 @@ namespace Client
         {
             // Only the webcam mask is removed here. The frame's mask stays until the mask checkbox
             // is turned off.
-            backupImage2 = null;
+            photoMaskPicture = null;
             webcam.OpacityMask = null;
             isDirty = true;
         }
@@ -475,8 +475,8 @@ namespace Client
 
             if (objDialog.ShowDialog() == false) return;
             // The path of the chosen video is kept for later use.
-            storedText = objDialog.FileName;
-            videoPlayer.Source = new Uri(storedText);
+            videoFile = objDialog.FileName;
+            videoPlayer.Source = new Uri(videoFile);
             // A newly chosen video plays and shows at once, whatever the checkbox state.
             videoPlayer.Play();
             videoPlayer.Visibility = Visibility.Visible;
@@ -486,7 +486,7 @@ namespace Client
 
         private void ClearVideo(object sender, RoutedEventArgs e)
         {
-            storedText = "";
+            videoFile = "";
             if (videoPlayer != null)
             {
                 videoPlayer.Stop();
@@ -515,8 +515,8 @@ namespace Client
         private void ApplyVideoMask()
         {
             // The video is not flipped, so its mask is used as is.
-            if (backupImage3 == null) return;
-            var imgbrush = new ImageBrush(backupImage3);
+            if (videoMaskPicture == null) return;
+            var imgbrush = new ImageBrush(videoMaskPicture);
             imgbrush.Stretch = Stretch.Fill;
             videoPlayer.OpacityMask = imgbrush;
         }
@@ -555,7 +555,7 @@ namespace Client
             objDialog.Filter = "Images files (*.jpg, *.jpeg,*.gif, *.png)|*.jpg;*.jpeg;*.gif;*.png";
             if (objDialog.ShowDialog() == false) return;
 
-            backupImage3 = new BitmapImage(new Uri(objDialog.FileName));
+            videoMaskPicture = new BitmapImage(new Uri(objDialog.FileName));
             ApplyVideoMask();
             isDirty = true;
         }
@@ -564,7 +564,7 @@ namespace Client
         //清除已经选择的视频形状图片
         private void ClearVideoMask(object sender, RoutedEventArgs e)
         {
-            backupImage3 = null;
+            videoMaskPicture = null;
             videoPlayer.OpacityMask = null;
             isDirty = true;
         }

@@ -118,10 +118,10 @@ namespace Client
             project.PhotoRotationEnabled = false;
             project.PhotoRotationMaxAngle = 0.0;
             project.PhotoMaskEnabled = chkPhotoMaskEnabled.IsChecked.Value;    
-            project.PhotoMaskPicture = backupImage2;
+            project.PhotoMaskPicture = photoMaskPicture;
 
             project.FrameEnabled = chkFrameEnabled.IsChecked.Value;
-            project.FramePicture = backupImage1;
+            project.FramePicture = framePicture;
             project.FrameOpacity = (double)sptFrameOpacity.Value;
 
             project.TimeEnabled = chkTimeEnabled.IsChecked.Value;
@@ -141,7 +141,7 @@ namespace Client
             project.ThemeFile = "";
 
             project.VideoEnabled = chkVideoEnabled.IsChecked.Value;
-            project.VideoFile = storedText;
+            project.VideoFile = videoFile;
             project.VideoLeft = (int)sptVideoLeft.Value;
             project.VideoTop = (int)sptVideoTop.Value;
             project.VideoWidth = (int)sptVideoWidth.Value;
@@ -149,7 +149,7 @@ namespace Client
             project.VideoAngle = (double)sptVideoAngle.Value;
             project.VideoOpacity = (double)sptVideoOpacity.Value;
             project.VideoMaskEnabled = chkVideoMaskEnabled.IsChecked.Value;
-            project.VideoMaskPicture = backupImage3;
+            project.VideoMaskPicture = videoMaskPicture;
 
             project.WriteEnabled = chkWriteEnabled.IsChecked.Value;
             project.WriteWidth = (int)sptWriteWidth.Value;

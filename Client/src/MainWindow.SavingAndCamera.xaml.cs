@@ -380,9 +380,9 @@ namespace Client
 
             // Both timers get their handlers here but are not started. DispatcherTimer ticks on
             // this window's dispatcher, so the handlers can touch controls directly.
-            playbackTimer = new DispatcherTimer(DispatcherPriority.Normal, this.Dispatcher);
-            playbackTimer.Interval = new TimeSpan(0, 0, 0, 0, 300);
-            playbackTimer.Tick += new EventHandler(OnClockTick);
+            clockTimer = new DispatcherTimer(DispatcherPriority.Normal, this.Dispatcher);
+            clockTimer.Interval = new TimeSpan(0, 0, 0, 0, 300);
+            clockTimer.Tick += new EventHandler(OnClockTick);
 
             resolutionTimer = new DispatcherTimer(DispatcherPriority.Normal, this.Dispatcher);
             resolutionTimer.Interval = new TimeSpan(0, 0, 0, 0, 2000);
@@ -500,7 +500,7 @@ namespace Client
                        
             // Starts the 1000 ms window in which OnResolutionChanged ignores resolution changes.
             // It must be set before the list below is refilled.
-            lastTick = DateTime.Now;
+            cameraSwitchTime = DateTime.Now;
             cmbResolution.Items.Clear();
             Point[] Resolutions = (Point[])webcam.Device.DeviceResolutions();
             int SelectedIndex = 0;
@@ -520,10 +520,10 @@ namespace Client
             cmbResolution.SelectedIndex = SelectedIndex;
             // A new 100 ms polling timer is started on every camera change. WaitForCameraStart
             // stops it and clears the field once frames arrive.
-            firstTimer = new DispatcherTimer(DispatcherPriority.Normal, this.Dispatcher);
-            firstTimer.Interval = new TimeSpan(0, 0, 0, 0, 100);
-            firstTimer.Tick += new EventHandler(WaitForCameraStart);
-            firstTimer.Start();
+            cameraStartTimer = new DispatcherTimer(DispatcherPriority.Normal, this.Dispatcher);
+            cameraStartTimer.Interval = new TimeSpan(0, 0, 0, 0, 100);
+            cameraStartTimer.Tick += new EventHandler(WaitForCameraStart);
+            cameraStartTimer.Start();
             // Only a change made while isBusy is false sets isDirty. The polling timer above is
             // started either way.
             if (isBusy) { return; }
@@ -533,7 +533,7 @@ namespace Client
         }
 
         /// <summary>
-        /// Tick handler of firstTimer. Waits for the newly chosen camera to deliver frames before
+        /// Tick handler of cameraStartTimer. Waits for the newly chosen camera to deliver frames before
         /// applying the transform and showing the preview.
         /// </summary>
         private void WaitForCameraStart(object sender, EventArgs e)
@@ -541,7 +541,7 @@ namespace Client
             #region form.WaitForCameraStart
 
             // Ticks still queued after the field was cleared return here.
-            if (firstTimer == null)
+            if (cameraStartTimer == null)
             {
                 return;
             }
@@ -550,14 +550,14 @@ namespace Client
             // the timer keeps ticking until then.
             if (webcam.Framerate > 0)
             {
-                firstTimer.Stop();
+                cameraStartTimer.Stop();
                 ApplyWebcamTransform();
                 isBusy = true;
                 ApplyResolution(null, null);
                 isBusy = false;
                 // The preview is made visible only once the camera reports frames.
                 webcam.Visibility = Visibility.Visible;
-                firstTimer = null;                
+                cameraStartTimer = null;                
             }
 
             #endregion
@@ -632,7 +632,7 @@ namespace Client
             // cmbResolution and setting SelectedIndex in OnCameraChanged also raise this handler,
             // and without this window the device just chosen would be torn down and rebuilt
             // straight away.
-            TimeSpan SpanNow = DateTime.Now - lastTick;
+            TimeSpan SpanNow = DateTime.Now - cameraSwitchTime;
             if (SpanNow.TotalMilliseconds < 1000)
             {
                 return;

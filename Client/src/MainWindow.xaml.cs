@@ -33,7 +33,7 @@ namespace Client
         /// Holds DateTime.MinValue until first assigned, so any elapsed time measured against it
         /// before then comes out as a very large span rather than zero.
         /// </summary>
-        DateTime lastTick;
+        DateTime cameraSwitchTime;
 
         #region Constants
 
@@ -61,9 +61,9 @@ namespace Client
         /// All of these bitmaps start null and stay null until something is assigned to them.
         /// </summary>
         BitmapImage backPicture;
-        BitmapImage backupImage1;
-        BitmapImage backupImage2;
-        BitmapImage backupImage3;
+        BitmapImage framePicture;
+        BitmapImage photoMaskPicture;
+        BitmapImage videoMaskPicture;
         BitmapImage captureButtonPicture;
         BitmapImage recaptureButtonPicture;
         BitmapImage writeColorButtonPicture;
@@ -74,7 +74,7 @@ namespace Client
         /// <summary>
         /// Starts as null, not as an empty string, until something is assigned.
         /// </summary>
-        string storedText;
+        string videoFile;
         bool isBusy;
 
         /// <summary>
@@ -82,9 +82,9 @@ namespace Client
         /// can touch the window's controls directly. A slow handler also holds up input and
         /// rendering, since it runs on that same thread.
         /// </summary>
-        DispatcherTimer firstTimer;
+        DispatcherTimer cameraStartTimer;
         DispatcherTimer resolutionTimer;
-        DispatcherTimer playbackTimer;
+        DispatcherTimer clockTimer;
 
         bool isCapturing;
 
