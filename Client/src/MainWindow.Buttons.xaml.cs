@@ -346,8 +346,7 @@ namespace Client
             }
             // The clip keeps anything drawn outside the canvas rectangle from enlarging the
             // resulting image.
-            RectangleGeometry clipGeometry = new RectangleGeometry(new Rect(0, 0, cvBack.Width,cvBack.Height));
-            drawingVisual.Drawing.ClipGeometry = clipGeometry;
+            drawingVisual.Drawing.ClipGeometry = new RectangleGeometry(new Rect(0, 0, cvBack.Width,cvBack.Height));
             // Freezing makes the drawing read-only before it becomes the source of imgBack, so it
             // can no longer be changed afterwards.
             drawingVisual.Drawing.Freeze();

@@ -147,8 +147,7 @@ namespace Client
             }
 
             // Open document
-            string filename = dlg.FileName;
-            DoOpenProject(filename);
+            DoOpenProject(dlg.FileName);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSaveProjectClick(object o, DevExpress.Xpf.Bars.ItemClickEventArgs s)
@@ -301,15 +300,15 @@ namespace Client
 
             // The session window's size is read from the stored settings, not from the editor
             // controls in this window.
-            var o2 = new Configuration.AppSettings();
-            o2.Initialize();
-            o2.LoadReg();
+            var settings = new Configuration.AppSettings();
+            settings.Initialize();
+            settings.LoadReg();
 
             var dlgCard = new frmSignin();
 
             dlgCard.Owner = this;
             // Full screen places the window at 0,0 and sizes it to the primary monitor.
-            if (o2.FullScreen)
+            if (settings.FullScreen)
             {
                 dlgCard.Left = 0;
                 dlgCard.Top = 0;
@@ -321,21 +320,21 @@ namespace Client
             }
             else
             {
-                dlgCard.Left = o2.WindowLeft;
-                dlgCard.Top = o2.WindowTop;
-                dlgCard.Width = o2.WindowWidth;
-                dlgCard.Height = o2.WindowHeight;
+                dlgCard.Left = settings.WindowLeft;
+                dlgCard.Top = settings.WindowTop;
+                dlgCard.Width = settings.WindowWidth;
+                dlgCard.Height = settings.WindowHeight;
 
-                dlgCard.cvBack.Width = o2.WindowWidth;
-                dlgCard.cvBack.Height = o2.WindowHeight;
+                dlgCard.cvBack.Width = settings.WindowWidth;
+                dlgCard.cvBack.Height = settings.WindowHeight;
             }
 
             dlgCard.Topmost = true;
 
             // The settings object is released before the modal window is shown, since only its
             // values were needed.
-            o2.Release();
-            o2 = null;
+            settings.Release();
+            settings = null;
 
             // This blocks until the session window closes; everything below restores the editor
             // preview.
@@ -347,9 +346,8 @@ namespace Client
 
             if (chkVideoEnabled.IsChecked.Value && videoPlayer.Source != null)
             {
-                string txt = videoFile;
                 // The video resumes only if the stored file still exists on disk.
-                if (File.Exists(txt))
+                if (File.Exists(videoFile))
                 {
                     videoPlayer.Play();
                 }

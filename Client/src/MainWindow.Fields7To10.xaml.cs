@@ -366,10 +366,10 @@ namespace Client
         /// clock, so changing the system time lengthens or shortens the wait.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void WaitMilliseconds(long o) {
-            DateTime S; 
-            S = DateTime.Now.AddMilliseconds(o);
-            while (DateTime.Now < S) this.Dispatcher.Invoke((System.Windows.Threading.DispatcherPriority.Background),
+        private void WaitMilliseconds(long milliseconds) {
+            DateTime deadline; 
+            deadline = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < deadline) this.Dispatcher.Invoke((System.Windows.Threading.DispatcherPriority.Background),
                     new DispatcherOperationCallback(delegate { return null; }), null);
         }
 

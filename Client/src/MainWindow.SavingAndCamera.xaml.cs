@@ -441,29 +441,29 @@ namespace Client
             // every open without losing data. SublevelID, as INTEGER PRIMARY KEY, is SQLite's row
             // id and is assigned automatically when inserted as NULL.
             Sql = "CREATE TABLE IF NOT EXISTS Sublevel1 (SublevelID INTEGER PRIMARY KEY, SublevelName TEXT, CountryID INTEGER, LanguageID INTEGER, ParentID INTEGER)";
-            SQLiteCommand CmdDrop = new SQLiteCommand(App.ConnectionProject);
-            CmdDrop.CommandText = Sql;
-            CmdDrop.ExecuteNonQuery();
+            SQLiteCommand command = new SQLiteCommand(App.ConnectionProject);
+            command.CommandText = Sql;
+            command.ExecuteNonQuery();
 
             Sql = "CREATE TABLE IF NOT EXISTS Sublevel2 (SublevelID INTEGER PRIMARY KEY, SublevelName TEXT, CountryID INTEGER, LanguageID INTEGER, ParentID INTEGER)";
-            CmdDrop = new SQLiteCommand(App.ConnectionProject);
-            CmdDrop.CommandText = Sql;
-            CmdDrop.ExecuteNonQuery();
+            command = new SQLiteCommand(App.ConnectionProject);
+            command.CommandText = Sql;
+            command.ExecuteNonQuery();
 
             Sql = "CREATE TABLE IF NOT EXISTS Sublevel3 (SublevelID INTEGER PRIMARY KEY, SublevelName TEXT, CountryID INTEGER, LanguageID INTEGER, ParentID INTEGER)";
-            CmdDrop = new SQLiteCommand(App.ConnectionProject);
-            CmdDrop.CommandText = Sql;
-            CmdDrop.ExecuteNonQuery();
+            command = new SQLiteCommand(App.ConnectionProject);
+            command.CommandText = Sql;
+            command.ExecuteNonQuery();
 
             Sql = "CREATE TABLE IF NOT EXISTS Sublevel4 (SublevelID INTEGER PRIMARY KEY, SublevelName TEXT, CountryID INTEGER, LanguageID INTEGER, ParentID INTEGER)";
-            CmdDrop = new SQLiteCommand(App.ConnectionProject);
-            CmdDrop.CommandText = Sql;
-            CmdDrop.ExecuteNonQuery();
+            command = new SQLiteCommand(App.ConnectionProject);
+            command.CommandText = Sql;
+            command.ExecuteNonQuery();
 
             Sql = SQLEntity.createProjectTables;
-            CmdDrop = new SQLiteCommand(App.ConnectionProject);
-            CmdDrop.CommandText = Sql;
-            CmdDrop.ExecuteNonQuery();
+            command = new SQLiteCommand(App.ConnectionProject);
+            command.CommandText = Sql;
+            command.ExecuteNonQuery();
 
             #endregion
 
@@ -582,8 +582,7 @@ namespace Client
             int ResolutY = 0;
             if (cmbResolution.EditValue != null)
             {
-                string S = cmbResolution.EditValue.ToString();
-                string[] Resolution = S.Split('x');
+                string[] Resolution = cmbResolution.EditValue.ToString().Split('x');
                 // "1280x720" gives ResolutX = 1280 and ResolutY = 720. Text without an 'x', or
                 // with a non-numeric part, throws.
                 ResolutX = int.Parse(Resolution[0]);
@@ -632,8 +631,7 @@ namespace Client
             // cmbResolution and setting SelectedIndex in OnCameraChanged also raise this handler,
             // and without this window the device just chosen would be torn down and rebuilt
             // straight away.
-            TimeSpan SpanNow = DateTime.Now - cameraSwitchTime;
-            if (SpanNow.TotalMilliseconds < 1000)
+            if ((DateTime.Now - cameraSwitchTime).TotalMilliseconds < 1000)
             {
                 return;
             }
@@ -642,8 +640,7 @@ namespace Client
             int ResolutY = 0;
             if (cmbResolution.EditValue != null)
             {
-                string S = cmbResolution.EditValue.ToString();
-                string[] Resolution = S.Split('x');
+                string[] Resolution = cmbResolution.EditValue.ToString().Split('x');
                 ResolutX = int.Parse(Resolution[0]);
                 ResolutY = int.Parse(Resolution[1]);
                 

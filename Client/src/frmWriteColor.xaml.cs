@@ -116,8 +116,8 @@ namespace Client
         /// </summary>
         private void Window_Unloaded(object sender, RoutedEventArgs e)
         {
-            frmSignin mW = (frmSignin)Owner;
-            mW.cvInk.DefaultDrawingAttributes.Color = WriteColor;
+            frmSignin signinWindow = (frmSignin)Owner;
+            signinWindow.cvInk.DefaultDrawingAttributes.Color = WriteColor;
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
