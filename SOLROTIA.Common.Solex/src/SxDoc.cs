@@ -89,9 +89,9 @@ namespace SOLROTIA.Common.Solex
             var feat = this.AsAssemblyDoc(doc).FeatureByName(name) as Feature;
             if (feat == null) return null;
 
-            // Only folders created by InsertFolder carry this attribute. For any other folder,
-            // attrib is null and the next line dereferences it.
+            // Only folders created by InsertFolder carry this attribute; any other folder gives null.
             var attrib = ((Entity)feat).FindAttribute(this._attribDefFolders, 0) as SolidWorks.Interop.sldworks.Attribute;
+            if (attrib == null) return null;
             var param_1 = attrib.GetParameter(AttribDefFoldersParam1) as Parameter;
             // The stored count is truncated to an int. A value of 3.0 reads as 3 and scans three
             // steps through the feature tree.
@@ -164,8 +164,8 @@ namespace SOLROTIA.Common.Solex
                     if (param != null)
                     {
                         // The count is written before the components are moved, and it is the
-                        // length of the array passed in. It is 0 when components is null, and it
-                        // is not changed when components are later added or removed.
+                        // length of the array passed in. It is 0 when components is null;
+                        // MoveToFolder adds to it, and MoveFromFolder leaves it as it is.
                         param.SetDoubleValue2((double)((components != null) ? components.Length : 0),
                             (int)swInConfigurationOpts_e.swThisConfiguration, "");
                     }
@@ -196,9 +196,9 @@ namespace SOLROTIA.Common.Solex
             var feat = this.AsAssemblyDoc(doc).FeatureByName(name) as Feature;
             if (feat == null) return;
 
-            // As in GetFolderContent, a folder without the attribute causes a null dereference
-            // here.
+            // As in GetFolderContent, a folder without the attribute is left alone.
             var attrib = ((Entity)feat).FindAttribute(this._attribDefFolders, 0) as SolidWorks.Interop.sldworks.Attribute;
+            if (attrib == null) return;
             var param_1 = attrib.GetParameter(AttribDefFoldersParam1) as Parameter;
             var count = (int)param_1.GetDoubleValue();
 
@@ -216,24 +216,23 @@ namespace SOLROTIA.Common.Solex
             if (components.Count > 0)
             {
                 var wrArray = Common.Solex.System.Utils.ObjectArrayToDispatchWrapperArray(components.ToArray());
-                // With a target, the folder is deleted first and its components are then reordered
-                // one by one around the target component.
+                // With a target, the components are reordered one by one around the target
+                // component, and the folder is deleted after they have left it.
                 if (targetFeatureForReorderingComps != null)
                 {
-                    feat.Select2(false, -1);
-                    // swDelete_Children deletes the folder together with whatever is still inside
-                    // it. Removing the folder in this branch therefore depends on the reorder
-                    // order shown.
-                    doc.Extension.DeleteSelection2((int)swDeleteSelectionOptions_e.swDelete_Children);
-
-                    // If the target feature is not a component, targetComp is null and is passed
-                    // to ReorderComponents as it is.
-                    var targetComp = Sx.Component.FromFeature(targetFeatureForReorderingComps);
+                    // A target feature that is not a component is passed as the feature, as in
+                    // MoveFromFolder.
+                    var targetComp = (object)Sx.Component.FromFeature(targetFeatureForReorderingComps) ?? targetFeatureForReorderingComps;
                     foreach(var item in wrArray)
                     {
-                        this.AsAssemblyDoc(doc).ReorderComponents(targetComp, item.WrappedObject as Component2,
+                        this.AsAssemblyDoc(doc).ReorderComponents(item.WrappedObject as Component2, targetComp,
                                 ReorderCompOutside);
                     }
+
+                    feat.Select2(false, -1);
+                    // swDelete_Children deletes the folder together with whatever is still inside
+                    // it, so it runs only after the reorder.
+                    doc.Extension.DeleteSelection2((int)swDeleteSelectionOptions_e.swDelete_Children);
                 }
                 else
                 {
@@ -288,6 +287,10 @@ namespace SOLROTIA.Common.Solex
                 {
                     var wrArray = Common.Solex.System.Utils.ObjectArrayToDispatchWrapperArray(components);
                     this.AsAssemblyDoc(doc).ReorderComponents(wrArray, feat, ReorderCompInside);
+                    // The stored count grows with the moved components, so GetFolderContent and
+                    // RemoveFolder reach them.
+                    var param_1 = (((Entity)feat).FindAttribute(this._attribDefFolders, 0) as SolidWorks.Interop.sldworks.Attribute)?.GetParameter(AttribDefFoldersParam1) as Parameter;
+                    param_1?.SetDoubleValue2(param_1.GetDoubleValue() + components.Length, (int)swInConfigurationOpts_e.swThisConfiguration, "");
                 }
             }
         }
@@ -495,10 +498,10 @@ namespace SOLROTIA.Common.Solex
                 return false;
             }
 
-            // Add2 creates the property. When it reports AddedOrChanged, Set writes the value
-            // again.
+            // Add2 creates the property. When it does not report AddedOrChanged, as for a key that
+            // exists already, Set writes the value.
             var res = custPropMgr.Add2(key, (int)swCustomInfoType_e.swCustomInfoText, value);
-            if (res == (int)swCustomInfoAddResult_e.swCustomInfoAddResult_AddedOrChanged)
+            if (res != (int)swCustomInfoAddResult_e.swCustomInfoAddResult_AddedOrChanged)
             {
                 custPropMgr.Set(key, value);
             }
@@ -855,9 +858,7 @@ namespace SOLROTIA.Common.Solex
             if (doc == null) return false;
             if (doc.ModelViewManager == null) return false;
 
-            // Despite its name, this overload checks the bottom pane. Both overloads end in the
-            // same handle check.
-            return this.IsFeatureMgrBottomPaneVisible(doc.ModelViewManager);
+            return this.IsFeatureMgrTopPaneVisible(doc.ModelViewManager);
         }
 
         public bool IsFeatureMgrTopPaneVisible(ModelViewManager viewManager)
@@ -887,7 +888,7 @@ namespace SOLROTIA.Common.Solex
         {
             if (viewManager == null) return false;
 
-            return ((Common.Solex.System.Utils.Is64Bit()) ? viewManager.GetFeatureMgrViewHWndx64(0) : viewManager.GetFeatureMgrViewHWnd(0)) != 0;
+            return ((Common.Solex.System.Utils.Is64Bit()) ? viewManager.GetFeatureMgrViewHWndx64(1) : viewManager.GetFeatureMgrViewHWnd(1)) != 0;
         }
 
         /// <summary>

@@ -241,15 +241,14 @@ namespace SOLROTIA.Common.Solex
 
                         if (entity != null)
                         {
-                            // Passing false for the first component and true after that starts a
-                            // fresh selection and then appends to it. A component with no bodies
-                            // still increments the counter, so the next pick appends to a
-                            // selection that may be stale.
+                            // Passing false for the first selected face and true after that starts
+                            // a fresh selection and then appends to it. Only a selected face counts,
+                            // so a component with no bodies does not leave a stale selection.
                             entity.Select4(counter > 0, Sx.Selection.GetSelectData(-1));
+                            counter++;
                         }
                     }
                 }
-                counter++;
 
             }
 
@@ -286,6 +285,8 @@ namespace SOLROTIA.Common.Solex
             Feature matesFolder = this.GetMateGroupFeature(targetDoc);
             if (matesFolder != null)
             {
+                // The user's selection is cleared first, so only the mates are deleted.
+                targetDoc.ClearSelection2(true);
                 Feature mateFeature = matesFolder.GetFirstSubFeature() as Feature;
                 while (mateFeature != null)
                 {
@@ -293,8 +294,7 @@ namespace SOLROTIA.Common.Solex
                     Entity selectableMate = targetMate as Entity;
                     if (selectableMate != null)
                     {
-                        // Appends each mate to the existing selection, so anything already
-                        // selected is deleted with the mates.
+                        // Appends each mate to the selection.
                         selectableMate.GetSafeEntity().Select4(true, Sx.Selection.GetSelectData(-1));
                     }
 

@@ -58,11 +58,11 @@ namespace SOLROTIA.Common.Solex
             }
             if (seeds != null)
             {
-                // A seed that is not a Feature is added as null, so the list can hold null
-                // entries.
+                // A seed component is added as its feature in the document; any other seed that is
+                // not a Feature is added as null.
                 foreach (var seed in seeds)
                 {
-                    collSeedFeatures.Add(seed as Feature);
+                    collSeedFeatures.Add(seed as Feature ?? Sx.Feature.FromComponent(seed as Component2, modelDoc2));
                 }
             }
             return collSeedFeatures;

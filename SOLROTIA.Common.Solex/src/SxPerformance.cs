@@ -116,11 +116,12 @@ namespace SOLROTIA.Common.Solex
 
         /// <summary>
         /// Discards any earlier snapshot and re-reads the current preferences; IsEnabled is left
-        /// unchanged.
+        /// unchanged. While enabled it does nothing, as the current values are the optimized ones
+        /// and the snapshot of Enable must be kept for Disable.
         /// </summary>
         public void Reset()
         {
-            Init();
+            if (!IsEnabled) Init();
         }
 
         #endregion

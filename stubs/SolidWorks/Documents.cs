@@ -295,7 +295,10 @@ namespace SolidWorks.Interop.sldworks
 			{
 				var o = s is Mate2 ? _document.AllFeatures().FirstOrDefault(x => x.Specific == s) : s;
 				if (o is Feature f) any |= f.Owner != null ? f.Owner.SubFeatures.Remove(f) : _document.Features.Remove(f);
-				if (o is Feature folder) foreach (var x in _document.Features.Where(x => x.Folder == folder)) x.Folder = folder.Folder;
+				// A folder's members leave it, or with swDelete_Children go with it.
+				if (o is Feature folder) foreach (var x in _document.Features.Where(x => x.Folder == folder).ToList())
+					if ((options & (int)swconst.swDeleteSelectionOptions_e.swDelete_Children) == 0) x.Folder = folder.Folder;
+					else { _document.Features.Remove(x); if (x.Specific is Component2 member && _document is AssemblyDoc owner) owner.Root.Remove(member); }
 				if (o is Component2 c && _document is AssemblyDoc asm) { any |= asm.Root.Remove(c); _document.Features.RemoveAll(x => x.Specific == c); }
 			}
 			selection.Clear();
@@ -321,8 +324,10 @@ namespace SolidWorks.Interop.sldworks
 			resolved = value;
 			return value == null ? 1 : 0;
 		}
+		/// <summary>Adds a new property; an existing one keeps its value and fails.</summary>
 		public int Add2(string name, int type, string value)
 		{
+			if (_properties.ContainsKey(name)) return (int)swconst.swCustomInfoAddResult_e.swCustomInfoAddResult_GenericFail;
 			_properties[name] = value;
 			return (int)swconst.swCustomInfoAddResult_e.swCustomInfoAddResult_AddedOrChanged;
 		}
@@ -364,8 +369,10 @@ namespace SolidWorks.Interop.sldworks
 	public partial class ModelViewManager
 	{
 		public readonly System.Windows.Forms.Control FeatureTree = new System.Windows.Forms.Panel();
-		public int GetFeatureMgrViewHWnd(int index) => index == 0 ? FeatureTree.Handle.ToInt32() : 0;
-		public long GetFeatureMgrViewHWndx64(int index) => index == 0 ? FeatureTree.Handle.ToInt64() : 0;
+		/// <summary>The lower pane of a split tree; null while the tree is not split.</summary>
+		public System.Windows.Forms.Control BottomPane;
+		public int GetFeatureMgrViewHWnd(int index) => (index == 0 ? FeatureTree : BottomPane)?.Handle.ToInt32() ?? 0;
+		public long GetFeatureMgrViewHWndx64(int index) => (index == 0 ? FeatureTree : BottomPane)?.Handle.ToInt64() ?? 0;
 	}
 
 	public partial class SelectionMgr

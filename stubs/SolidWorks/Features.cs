@@ -246,7 +246,7 @@ namespace SolidWorks.Interop.sldworks
 		public Component2 GetParent() => Parent;
 		public int GetSuppression() => Suppression;
 		public int SetSuppression2(int state) { Suppression = state; return 1; }
-		public object GetBodies2(int bodyType) => Bodies.Cast<object>().ToArray();
+		public object GetBodies2(int bodyType) => Bodies.Count == 0 ? null : Bodies.Cast<object>().ToArray();
 		public bool Select4(bool append, SelectData data, bool showPopup)
 		{
 			var selection = (SelectionMgr)Assembly.SelectionManager;

@@ -93,6 +93,8 @@ namespace Tests.Solex
 			Assert.Equal("S235", part.CustomProperties["Material"]);
 			Assert.Equal("S235", Sx.Doc.GetPropertyValue("Material"));
 			Assert.Null(Sx.Doc.GetPropertyValue("Fehlt"));
+			Assert.True(Sx.Doc.SetPropertyValue("Material", "S355"));
+			Assert.Equal("S355", part.CustomProperties["Material"]);
 		}
 
 		[Fact]
@@ -107,6 +109,8 @@ namespace Tests.Solex
 			part.ShowConfiguration2("Standard");
 			Assert.Equal("Standard", Sx.Doc.GetActiveConfigurationName());
 			Assert.True(Sx.Doc.IsFeatureMgrTopPaneVisible());
+			Assert.False(Sx.Doc.IsFeatureMgrBottomPaneVisible());
+			part.ModelViewManager.BottomPane = new System.Windows.Forms.Panel();
 			Assert.True(Sx.Doc.IsFeatureMgrBottomPaneVisible());
 		}
 
@@ -135,6 +139,8 @@ namespace Tests.Solex
 			Sx.Doc.MoveFromFolder("Bolts", new[] { Model.C(asm, "A-1") }, asm.FeatureByName("Origin"));
 			Assert.Equal(new[] { "Origin", "A-1", "C-1", "Bolts", "B-1" }, Model.Tree(asm));
 			Assert.Null(asm.FeatureByName("A-1").Folder);
+			Sx.Doc.RemoveFolder("Bolts");
+			Assert.Equal(new[] { "Origin", "B-1", "A-1", "C-1" }, Model.Tree(asm));
 		}
 
 		[Theory]
@@ -160,9 +166,14 @@ namespace Tests.Solex
 			Sx.Doc.InsertFolder("Bolts");
 			Assert.Empty(part.Features);
 			Assert.Null(Sx.Doc.GetFolderContent("Bolts"));
-			Model.Start(Model.Assembly("A-1"));
+			var asm = Model.Assembly("A-1");
+			Model.Start(asm);
 			Assert.Null(Sx.Doc.GetFolderContent("Bolts"));
 			Assert.Null(Sx.Doc.GetFolderFeature("Bolts"));
+			asm.FeatureManager.InsertFeatureTreeFolder2((int)SolidWorks.Interop.swconst.swFeatureFolderType_e.swFeatureFolder_EmptyBefore).Name = "Fremd";
+			Assert.Null(Sx.Doc.GetFolderContent("Fremd"));
+			Sx.Doc.RemoveFolder("Fremd");
+			Assert.NotNull(Sx.Doc.GetFolderFeature("Fremd"));
 		}
 
 		// The preview of a saved file passes through AxHost.GetPictureFromIPicture, which Mono does not implement,

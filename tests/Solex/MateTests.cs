@@ -55,6 +55,10 @@ namespace Tests.Solex
 			Assert.Empty(((SelectionMgr)asm.SelectionManager).Objects);
 			Assert.Equal("MateGroup", Sx.Mate.GetMateGroupFeature().GetTypeName2());
 			Assert.Null(Sx.Mate.AddCoincidentMate(new PartDoc("Teil1"), new List<Component2>()));
+			// A first component without bodies leaves one face selected; an earlier pick is not mated.
+			Model.C(asm, "B-1").Bodies.Clear();
+			((Entity)Face(asm, "A-1")).Select4(false, null);
+			Assert.Null(Sx.Mate.AddCoincidentMate(new List<Component2> { Model.C(asm, "B-1"), Model.C(asm, "C-1") }));
 		}
 
 		[Fact]
@@ -82,6 +86,7 @@ namespace Tests.Solex
 			Sx.Mate.Add(Face(asm, "A-1"), Face(asm, "B-1"), MateTypeEnum.CONCENTRIC, MateAlignEnum.ALIGNED);
 			asm.ClearSelection2(true);
 			host.Add(Model.Assembly("C-1"));
+			Sx.Component.Select(asm, Model.C(asm, "B-1"));
 			Sx.Mate.DeleteAllMates(asm);
 			Assert.Empty(asm.FeatureByName("Mates").SubFeatures);
 			Assert.Equal(new[] { "A-1", "B-1" }, asm.Components().Select(c => c.Name2));

@@ -7,7 +7,7 @@ namespace Tests.Solex
 {
 	public class PatternTests : SolexTest
 	{
-		private static Feature Pattern(string kind, Feature[] seeds)
+		private static Feature Pattern(string kind, object[] seeds)
 		{
 			switch (kind)
 			{
@@ -42,6 +42,9 @@ namespace Tests.Solex
 			Assert.Equal(type, Sx.Pattern.GetPatternType(pattern));
 			Assert.Equal(type != PatternTypeEnum.None, Sx.Pattern.IsPattern(pattern));
 			Assert.Equal(hasSeeds ? seeds : null, Sx.Pattern.GetSeedFeaturesFromPattern(asm, pattern));
+			// Seed components give their features.
+			var components = new object[] { Model.C(asm, "A-1"), Model.C(asm, "B-1") };
+			Assert.Equal(hasSeeds ? seeds : null, Sx.Pattern.GetSeedFeaturesFromPattern(asm, asm.AddFeature(Pattern(kind, components))));
 			Assert.Null(Sx.Pattern.GetSeedFeaturesFromPattern(null, pattern));
 		}
 

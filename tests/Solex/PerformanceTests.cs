@@ -45,9 +45,10 @@ namespace Tests.Solex
 		}
 
 		[Fact]
-		public void EnablingTwiceKeepsTheFirstSnapshotAndDisablingTwiceChangesNothing()
+		public void EnablingTwiceOrResettingKeepsTheFirstSnapshotAndDisablingTwiceChangesNothing()
 		{
 			Sx.Performance.Enable();
+			Sx.Performance.Reset();
 			Sx.Performance.Enable();
 			Sx.Performance.Disable();
 			AssertUserValues();
